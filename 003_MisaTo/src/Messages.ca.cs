@@ -34,13 +34,13 @@ namespace MisaTo {
                         // Reuses a table the base class may already have created, and only creates
                         // one when none exists. Entries already in a reused table stay and can
                         // collide with the keys added below.
-                        if (((global::System.Resources.ResourceSet)this).Table == null) {
-                            ((global::System.Resources.ResourceSet)this).Table = new global::System.Collections.Hashtable();
+                        if (this.Table == null) {
+                            this.Table = new global::System.Collections.Hashtable();
                         }
                         // Hashtable.Add throws ArgumentException on a key that is already present.
                         // Keys compare with the default case-sensitive equality, so entries that
                         // differ only in case or whitespace are separate entries, not duplicates.
-                        table = ((global::System.Resources.ResourceSet)this).Table;
+                        table = this.Table;
                         // The leading newline is part of the key. Text looked up without it gets
                         // no match, and the leading newline is kept in the translation.
                         table.Add((object)"\nYour MisaTo is going to be closed and updated.\n\nDo you want to continue?", (object)"\nMisaTo va a tancar-se per a ser actualitzat.\n\nVol continuar?");

@@ -33,15 +33,15 @@ namespace MisaTo {
                         // The base Table may not exist yet. A Hashtable created here uses the
                         // default comparer, so keys are matched case-sensitively and character by
                         // character.
-                        if (((global::System.Resources.ResourceSet)this).Table == null) {
-                            ((global::System.Resources.ResourceSet)this).Table = new global::System.Collections.Hashtable();
+                        if (this.Table == null) {
+                            this.Table = new global::System.Collections.Hashtable();
                         }
                         // Keys must be unique under exact comparison. Hashtable.Add throws
                         // ArgumentException on a key that is already present. The exception passes
                         // through the finally, which releases the lock, and leaves
                         // TableInitialized false with the table half filled. Keys that differ only
                         // in case, spacing or punctuation are separate entries and are allowed.
-                        table = ((global::System.Resources.ResourceSet)this).Table;
+                        table = this.Table;
                         // The key starts with a newline. A lookup must pass that leading newline
                         // too, or it finds nothing.
                         table.Add((object)"\nYour MisaTo is going to be closed and updated.\n\nDo you want to continue?", (object)"\nMisaTo será fechada para ser atualizado.\n\nContinuar?");

@@ -7,10 +7,9 @@ using System.Configuration;
 using GNU.Gettext;
 using System.Xml.XPath;
 using System.Threading;
-using Org.Melrotor.MisaTo.NortaRio.Properties;
-using Org.Melrotor.MisaTo.NortaRio.Configuration;
+using Org.Melrotor.MisaTo.MelrotorCrypto.Configuration;
 
-namespace Org.Melrotor.MisaTo.NortaRio
+namespace Org.Melrotor.MisaTo.MelrotorCrypto
 {
     /// <summary>
     /// CLASS SERIALIZABLE

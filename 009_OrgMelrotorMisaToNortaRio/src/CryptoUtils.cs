@@ -16,13 +16,15 @@ using Org.BouncyCastle.X509;
 using Org.BouncyCastle.X509.Store;
 using Org.BouncyCastle.Cms;
 using Org.BouncyCastle.Security;
+using Org.BouncyCastle.Utilities.Collections;
+using System.Linq;
 
-using Org.Melrotor.MisaTo.NortaRio.Revocation;
 
 using Attribute = Org.BouncyCastle.Asn1.Cms.Attribute;
 using X509Certificate = Org.BouncyCastle.X509.X509Certificate;
+using AttributeTable = Org.BouncyCastle.Asn1.Cms.AttributeTable;
 
-namespace Org.Melrotor.MisaTo.NortaRio
+namespace Org.Melrotor.MisaTo.MelrotorCrypto
 {
     public static class CryptoUtils
     {
@@ -144,7 +146,7 @@ namespace Org.Melrotor.MisaTo.NortaRio
         {
                 // obtener el signer information
                 SignerInformationStore sis = cms.GetSignerInfos();
-                System.Collections.ICollection signers = sis.GetSigners();
+                var signers = sis.GetSigners();
                 SignerInformation si = null;
                 // Only the first signer in store order is examined; any other signers are ignored.
                 // With no signers si stays null and the property access below throws.
@@ -158,7 +160,7 @@ namespace Org.Melrotor.MisaTo.NortaRio
                     // recorrer los atributos de firma
                     if (si.SignedAttributes != null)
                     {
-                        Hashtable hAttrs = si.SignedAttributes.ToHashtable();
+                        AttributeTable hAttrs = si.SignedAttributes;
                         // An attribute that is present but has an empty value set is reported as
                         // absent.
                         if(hAttrs[doi] == null || ((Attribute)hAttrs[doi]).AttrValues.Count == 0){
@@ -175,7 +177,7 @@ namespace Org.Melrotor.MisaTo.NortaRio
                         // recorrer los atributos sin firmar
                         if (si.UnsignedAttributes != null)
                         {
-                            Hashtable hAttrs = si.UnsignedAttributes.ToHashtable();
+                            AttributeTable hAttrs = si.UnsignedAttributes;
                             if(hAttrs[doi] == null || ((Attribute)hAttrs[doi]).AttrValues.Count == 0){
                             return false;
                             }else{
@@ -358,17 +360,17 @@ namespace Org.Melrotor.MisaTo.NortaRio
             {
                 X509Name xn = new X509Name(nameComplete);
                 // prioridad a cn
-                ArrayList cns = xn.GetValues(X509Name.CN);
+                IList<string> cns = xn.GetValueList(X509Name.CN);
                 if (cns != null && cns.Count > 0)
                 {
                     return (string)cns[0];
                 }
-                cns = xn.GetValues(X509Name.OU);
+                cns = xn.GetValueList(X509Name.OU);
                 if (cns != null && cns.Count > 0)
                 {
                     return (string)cns[0];
                 }
-                cns = xn.GetValues(X509Name.O);
+                cns = xn.GetValueList(X509Name.O);
                 if (cns != null && cns.Count > 0)
                 {
                     return (string)cns[0];
@@ -675,8 +677,8 @@ namespace Org.Melrotor.MisaTo.NortaRio
             // elegir el certificado que corresponde con el signerid
             if (si.SignerID != null)
             {
-                IX509Store x509Certs = X509StoreFactory.Create("Certificate/Collection", new X509CollectionStoreParameters(certList));
-                System.Collections.ICollection certColl = x509Certs.GetMatches(si.SignerID);
+                var x509Certs = CollectionUtilities.CreateStore(certList.Cast<X509Certificate>());
+                System.Collections.ICollection certColl = new List<X509Certificate>(x509Certs.EnumerateMatches(si.SignerID));
                 if (certColl.Count == 1)
                 {
                     foreach (X509Certificate xCert in certColl)
@@ -712,7 +714,7 @@ namespace Org.Melrotor.MisaTo.NortaRio
             try
             {
                 // ES necesario tomar los certificados del atributo certificateValues
-                Attribute attrCert = (Attribute)si.UnsignedAttributes.ToHashtable()[CryptoUtils.OID.getDOI("certificateValues")];
+                Attribute attrCert = (Attribute)si.UnsignedAttributes[CryptoUtils.OID.getDOI("certificateValues")];
                 // Only the first value of the attribute is read.
                 CertificateValues cVals = CertificateValues.GetInstance(attrCert.AttrValues[0]);
 
@@ -737,14 +739,14 @@ namespace Org.Melrotor.MisaTo.NortaRio
         /// </summary>
         public static List<X509Certificate> getAllInternalX509(CmsSignedData cms, SignerInformation si)
         {
-            IX509Store cmsStore = cms.GetCertificates("Collection");
+            IStore<X509Certificate> cmsStore = cms.GetCertificates();
             List<X509Certificate> res = new List<X509Certificate>();
             if (cmsStore == null)
             {
                 return res;
             }
             // A null selector matches every certificate in the store.
-            foreach (X509Certificate cert in cmsStore.GetMatches(null))
+            foreach (X509Certificate cert in cmsStore.EnumerateMatches(null))
             {
                 res.Add(cert);
             }

@@ -13,7 +13,7 @@ using System.IO;
 using Org.BouncyCastle.Asn1;
 
 
-namespace Org.Melrotor.MisaTo.NortaRio
+namespace Org.Melrotor.MisaTo.MelrotorCrypto
 {
     /// <summary>
     /// Common base of computed hashes (Digest) and hashes taken from a signature (EncryptedDigest).
@@ -338,7 +338,7 @@ namespace Org.Melrotor.MisaTo.NortaRio
         {
             DigestInfo digestInfo = DigestInfo.GetInstance(Asn1Object.FromByteArray(resultData));
             // The embedded algorithm id is used, and its parameters are dropped.
-            return new Digest(digestInfo.AlgorithmID.ObjectID, digestInfo.GetDigest());
+            return new Digest(digestInfo.AlgorithmID.Algorithm, digestInfo.GetDigest());
         }
 
     }
@@ -394,12 +394,12 @@ namespace Org.Melrotor.MisaTo.NortaRio
                 // runs in practice.
                 if (ed.algorithm == null)
                 {
-                    ed.algorithm.id = d1.AlgorithmID.ObjectID;
+                    ed.algorithm.id = d1.AlgorithmID.Algorithm;
                 }
                 else
                 {
                     // The algorithm inside the signature must match the one the caller expects.
-                    if (ed.algorithm.id.Id != d1.AlgorithmID.ObjectID.Id)
+                    if (ed.algorithm.id.Id != d1.AlgorithmID.Algorithm.Id)
                     {
                         throw new Exception("malformed RSA signature");
                     }

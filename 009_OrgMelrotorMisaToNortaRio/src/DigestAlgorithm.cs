@@ -4,7 +4,7 @@ using Org.BouncyCastle.Asn1;
 using Org.BouncyCastle.Security;
 using Org.BouncyCastle.Asn1.X509;
 
-namespace Org.Melrotor.MisaTo.NortaRio
+namespace Org.Melrotor.MisaTo.MelrotorCrypto
 {
     /// <summary>
     /// Simple DigestAlgorithm, includes the algorithm identifier and the parameters

@@ -1,12 +1,11 @@
 using System;
-using Org.Melrotor.MisaTo.NortaRio.Properties;
 using System.Windows.Forms;
 using System.Threading;
 
 
 using GNU.Gettext;
 
-namespace Org.Melrotor.MisaTo.NortaRio
+namespace Org.Melrotor.MisaTo.MelrotorCrypto
 {
     /// <summary>
     /// Translates interface texts through one gettext catalog shared by every Language instance.

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace Org.Melrotor.MisaTo.NortaRio
+namespace Org.Melrotor.MisaTo.MelrotorCrypto
 {
 	namespace Graphic
 	{

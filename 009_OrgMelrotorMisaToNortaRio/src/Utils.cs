@@ -5,11 +5,10 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using System.Drawing;
-using Org.Melrotor.MisaTo.NortaRio.Properties;
-using Org.Melrotor.MisaTo.NortaRio.Configuration;
+using Org.Melrotor.MisaTo.MelrotorCrypto.Configuration;
 
 
-namespace Org.Melrotor.MisaTo.NortaRio
+namespace Org.Melrotor.MisaTo.MelrotorCrypto
 {
     /// <summary>
     /// Static helpers shared by the forms: file opening, text fitting, name cleaning, hex and

@@ -7,7 +7,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Globalization;
 
-namespace Org.Melrotor.MisaTo.NortaRio.Configuration
+namespace Org.Melrotor.MisaTo.MelrotorCrypto.Configuration
 {
     /// <summary>
     /// Saves and restores enums, booleans, the numeric types listed below, strings, and IList,

@@ -1,6 +1,6 @@
 using System;
 
-namespace Org.Melrotor.MisaTo.NortaRio.Configuration {
+namespace Org.Melrotor.MisaTo.MelrotorCrypto.Configuration {
     /// <summary>
     /// Marks a class or a field to be handled by CustomSerializable.
     /// </summary>
