@@ -1,5 +1,4 @@
 using Org.Melrotor.MisaTo.MelrotorCrypto;
-using Org.Melrotor.MisaTo.MelrotorCrypto.Logging;
 
 namespace Org.Melrotor.MisaTo.API_Firma
 {

@@ -784,7 +784,7 @@ namespace MisaTo {
 					t.Add("Insert policy values in electronic signatures", "Insertar valores de política en la firma");
 					t.Add("Hash Value:", "Valor de resumen:");
 					t.Add("Hash value should be a valid Base64 string", "El valor de Hash debe ser una cadena Base64 válida");
-					t.Add("Hash value not valid for selected algorithm", "El valor de Hash no es válido para el algoritmo seleccionado");
+					t.Add("Hash value not valid for selected algorithm.", "El valor de Hash no es válido para el algoritmo seleccionado");
 					t.Add("Policy URI should be a valid URI string", "La URL de la política debe ser una cadena URL válida");
 					t.Add("There is no complete revocation info needed for LTV", "Falta información de revocación necesaria para LTV");
 					t.Add("TSA policy ID should be a valid OID string", "Id de la política TSA debe ser una cadena OID válida");

@@ -368,7 +368,7 @@ namespace MisaTo {
                         // keys share one Basque text.
                         Table_localVar1.Add("New Library Data can't have a repeated descriptive name.", "La nueva librería PKCS11 libreri berriaren izena errepikatua dago, ezinezkoa da.");
                         Table_localVar1.Add("New TimeStamp Server can't have a repeated descriptive name.", "Existitzen den izena ezin da erabili.");
-                        Table_localVar1.Add("News", "Berrikuntzak");
+                        Table_localVar1.Add("Notices", "Berrikuntzak");
                         Table_localVar1.Add("Next params allow you to set up visible mark features", "Ikusten den marka jar ditzakezu:");
                         Table_localVar1.Add("No", "Ez");
                         Table_localVar1.Add("NO", "EZ");

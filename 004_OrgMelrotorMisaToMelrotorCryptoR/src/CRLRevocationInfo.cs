@@ -5,7 +5,6 @@ using Org.BouncyCastle.Asn1.Ocsp;
 using Org.BouncyCastle.Asn1.X509;
 using Org.BouncyCastle.Ocsp;
 using Org.BouncyCastle.X509;
-using checkOCSP;
 using Org.BouncyCastle.X509.Extension;
 using Org.BouncyCastle.Crypto;
 using Org.Melrotor.MisaTo.MelrotorCrypto.Revocation;

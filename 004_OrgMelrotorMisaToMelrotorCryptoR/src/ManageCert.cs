@@ -21,6 +21,7 @@ using Org.BouncyCastle.Crypto.Digests;
 using Org.BouncyCastle.Crypto;
 using Org.BouncyCastle.Asn1.Oiw;
 using X509Certificate = Org.BouncyCastle.X509.X509Certificate;
+using AttributeTable = Org.BouncyCastle.Asn1.Cms.AttributeTable;
 
 namespace Org.Melrotor.MisaTo.MelrotorCrypto.Revocation
 {
@@ -734,7 +735,7 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto.Revocation
 
                         EssCertIDv2 essCertIDv2 = EssCertIDv2.GetInstance(seq1[0]);
                         //Saco OID
-                        refHash.oid = essCertIDv2.HashAlgorithm.ObjectID;
+                        refHash.oid = essCertIDv2.HashAlgorithm.Algorithm;
 
                         refHash.value = essCertIDv2.GetCertHash();
 
@@ -796,7 +797,7 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto.Revocation
 
                         hashType refs = new hashType();
 
-                        refs.oid = revocRefs.OtherCertHash.HashAlgorithm.ObjectID;
+                        refs.oid = revocRefs.OtherCertHash.HashAlgorithm.Algorithm;
                         refs.value = revocRefs.OtherCertHash.GetHashValue();
 
                         //Fin creación del Objecto refs
@@ -896,7 +897,7 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto.Revocation
             {
             // The attributes are keyed by their OID. Each of the two calls below may return null
             // on failure, and that null is stored as it is.
-            Hashtable at = new Hashtable();
+            var at = new Dictionary<DerObjectIdentifier, object>();
             bool onlyMelrotor;
             Org.BouncyCastle.Asn1.Cms.Attribute revRefs = GetRevocationRefs(out onlyMelrotor);
             at.Add(CryptoUtils.OID.getDOI("revocationRefs"), revRefs);
@@ -938,7 +939,6 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto.Revocation
                 resultOcsp = cert.GetOcspVals();
 
                 resultCRL = cert.GetCrlVals();
-                OtherRevVals[] vals = cert.GetOtherRevVals();
                 }
             // The references must cover either only the signer (one entry, taken from
             // signingCertificate) or the whole chain. Any other count means the references cannot
@@ -959,11 +959,10 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto.Revocation
                 X509Certificate cert = chain[i].certificate;
 
 
-                CmsSignedHelper sh = new CmsSignedHelper();
 
-                string alg = sh.GetDigestAlgName(linkRefs[i].Value.oid.Id);
+                string alg = DigestUtilities.GetAlgorithmName(new DerObjectIdentifier(linkRefs[i].Value.oid.Id));
 
-                IDigest dig = sh.GetDigestInstance(alg);
+                IDigest dig = DigestUtilities.GetDigest(alg);
                 byte[] certEncoded = cert.GetEncoded();
                 dig.BlockUpdate(certEncoded, 0, certEncoded.Length);
                 byte[] hash = new byte[dig.GetDigestSize()];
@@ -1007,7 +1006,7 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto.Revocation
                             // The stored value is re-hashed with the algorithm named in the
                             // reference, so references made with any supported digest can be
                             // matched.
-                            OcspResponsesID ocspIdFile = getOcspResponsesID(ocspRes, ocspIdRef.OcspRepHash.HashAlgorithm.ObjectID);
+                            OcspResponsesID ocspIdFile = getOcspResponsesID(ocspRes, ocspIdRef.OcspRepHash.HashAlgorithm.Algorithm);
 
                             if (compareOcspResponses(ocspIdFile, ocspIdRef))
                                 {
@@ -1024,7 +1023,7 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto.Revocation
                         foreach (CertificateList crlRes in resultCRL)
                             {
 
-                            CrlValidatedID IdFile = getCrlValidatedID(crlRes, crlValidId.CrlHash.HashAlgorithm.ObjectID);
+                            CrlValidatedID IdFile = getCrlValidatedID(crlRes, crlValidId.CrlHash.HashAlgorithm.Algorithm);
 
                             if (compareCrlID(IdFile, crlValidId))
                                 {
@@ -1110,7 +1109,7 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto.Revocation
         public bool compareCrlID(CrlValidatedID crl1, CrlValidatedID crl2)
             {
             //check hash alg
-            if (crl1.CrlHash.HashAlgorithm.ObjectID.Id.CompareTo(crl2.CrlHash.HashAlgorithm.ObjectID.Id) != 0)
+            if (crl1.CrlHash.HashAlgorithm.Algorithm.Id.CompareTo(crl2.CrlHash.HashAlgorithm.Algorithm.Id) != 0)
                 {
                 return false;
                 }
@@ -1163,8 +1162,7 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto.Revocation
                 }
             else
                 {
-                CmsSignedHelper sh = new CmsSignedHelper();
-                alg = sh.GetDigestAlgName(algId.Id);
+                alg = DigestUtilities.GetAlgorithmName(new DerObjectIdentifier(algId.Id));
 
                 }
             Digest f = Digest.FromData(DigestAlgorithm.FromName(alg), crl.GetEncoded());
@@ -1185,7 +1183,7 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto.Revocation
         public bool compareOcspResponses(OcspResponsesID ocspId1, OcspResponsesID ocspId2)
             {
             //check hash alg
-            if (ocspId1.OcspRepHash.HashAlgorithm.ObjectID.Id.CompareTo(ocspId2.OcspRepHash.HashAlgorithm.ObjectID.Id) != 0)
+            if (ocspId1.OcspRepHash.HashAlgorithm.Algorithm.Id.CompareTo(ocspId2.OcspRepHash.HashAlgorithm.Algorithm.Id) != 0)
                 {
                 return false;
                 }
@@ -1234,8 +1232,7 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto.Revocation
                 }
             else
                 {
-                CmsSignedHelper sh = new CmsSignedHelper();
-                alg = sh.GetDigestAlgName(algId.Id);
+                alg = DigestUtilities.GetAlgorithmName(new DerObjectIdentifier(algId.Id));
 
                 }
             Digest f = Digest.FromData(DigestAlgorithm.FromName(alg), ocsp.GetEncoded());
@@ -1430,7 +1427,7 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto.Revocation
             //insertamos los certificados con su revInfo.
             DerObjectIdentifier idAttrOid = (DerObjectIdentifier)CryptoUtils.OID.getDOI("melrotorRevInfoSigned");
             // All entries are wrapped in one sequence, which is the single value of the attribute.
-            return new Org.BouncyCastle.Asn1.Cms.Attribute(idAttrOid, new DerSet(new DerSequence(revAttrs)));
+            return new Org.BouncyCastle.Asn1.Cms.Attribute(idAttrOid, new DerSet((Asn1Encodable)new DerSequence(revAttrs)));
             }
 
 
@@ -1773,7 +1770,7 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto.Revocation
                 for (int i = 1; i < chain.Length; i++)
                     {
 
-                    certStructure[i - 1] = chain[i].certificate.c;
+                    certStructure[i - 1] = chain[i].certificate.CertificateStructure;
 
                     }
                 Org.BouncyCastle.Asn1.Esf.CertificateValues certVals = new Org.BouncyCastle.Asn1.Esf.CertificateValues(certStructure);
@@ -1818,13 +1815,13 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto.Revocation
                                 BasicOcspResp br = (BasicOcspResp)((OcspResp)revocObjAux).GetResponseObject();
                                 // The basic response is stored, matching the hash used by the OCSP
                                 // reference built in GetRevocationRefs.
-                                ocspVals.Add(br.resp);
+                                ocspVals.Add(BasicOcspResponse.GetInstance(br.GetEncoded()));
                                 onlyMelrotor = false;
                                 break;
 
                             case RevocationInfo.RevocationType.CRL:
 
-                                crlVals.Add(((X509Crl)revocObjAux).c);
+                                crlVals.Add(((X509Crl)revocObjAux).CertificateList);
                                 onlyMelrotor = false;
                                 break;
 

@@ -228,13 +228,13 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto.Revocation
 
 			// A delegated responder is accepted only if its extended key usage lists OCSP signing;
 			// no extension means rejection.
-			IList keyUses = respSignatureOrAD.GetExtendedKeyUsage();
+			var keyUses = respSignatureOrAD.GetExtendedKeyUsage();
 			if (keyUses == null)
 				return false;
 
 			for (int i = 0; i < keyUses.Count; i ++)
 			{
-				if (KeyPurposeID.IdKPOcspSigning.Id.Equals((String)keyUses[i]))
+				if (KeyPurposeID.IdKPOcspSigning.Id.Equals(keyUses[i].Id))
 					return true;
 			}
 

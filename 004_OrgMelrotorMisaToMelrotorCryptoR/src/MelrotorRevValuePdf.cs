@@ -23,7 +23,7 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto.Revocation
         {
             this.revValue = revValue;
             Digest digest = Digest.FromData(DigestAlgorithm.FromName("SHA1"), cert.GetEncoded());
-            OtherHash otherHash = new OtherHash(new OtherHashAlgAndValue(new AlgorithmIdentifier(CryptoUtils.getDigestOid("SHA1")), new DerOctetString(digest.getHash())));
+            OtherHash otherHash = new OtherHash(new OtherHashAlgAndValue(new AlgorithmIdentifier(new DerObjectIdentifier(CryptoUtils.getDigestOid("SHA1"))), new DerOctetString(digest.getHash())));
             OtherCertID id = new OtherCertID(otherHash);
             this.id = id;
         }

@@ -1,4 +1,3 @@
-using ldapxolido;
 using Org.BouncyCastle.X509;
 using System;
 

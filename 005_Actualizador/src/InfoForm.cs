@@ -7,6 +7,8 @@ using System.CodeDom.Compiler;
 using System.Text;
 using Actualizador.Properties;
 using Jayrock.Json;
+using Org.Melrotor.MisaTo;
+using Org.Melrotor.MisaTo.MelrotorCrypto;
 
 namespace Actualizador
 {
@@ -220,6 +222,8 @@ namespace Actualizador
 
         public void dBack(MyBackgroundWorker me)
         {            
+            if (downloadUrl == null)
+                return;
             for (int i = 0; i < downloadUrl.Length; i++)
             {
                 localDir = downloadUrl[i];
@@ -336,7 +340,8 @@ namespace Actualizador
             long totalBytes = (long)oo[2];
             // Actualizamos el progreso
 
-            PercentProgress = Convert.ToInt32((bytes * 100) / (totalBytes));
+            if (totalBytes > 0)
+                PercentProgress = Convert.ToInt32((bytes * 100) / (totalBytes));
             prgDownload.Value = PercentProgress;
             lblProgress.Text = "File: " + (i + 1) + ".  " + bytes + " of " + totalBytes + " (" + PercentProgress + "%)";
         }

@@ -5,6 +5,8 @@ using System.Diagnostics;
 using System.Reflection;
 using Actualizador.Properties;
 using System.Collections;
+using Org.Melrotor.MisaTo;
+using Org.Melrotor.MisaTo.MelrotorCrypto;
 
 namespace Actualizador
 {

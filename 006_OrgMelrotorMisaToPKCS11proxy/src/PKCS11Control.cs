@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Org.Melrotor.MisaTo.MisaTo;
 using Org.Melrotor.MisaTo.MelrotorCrypto;
 using System.Windows.Forms;
 using System.IO;
@@ -82,7 +81,7 @@ namespace Org.Melrotor.MisaTo.PKCS11_proxy
             operations.SetPinDelegate(
                 (PKCS11Module.RefToken token, PKCS11Operations operations, PKCS11Operations.PinStatus status) =>
                 {
-                    if (status != PKCS11Operations.PinStatus.PIN_OK_BUT_LEN_LEN)
+                    if (status != PKCS11Operations.PinStatus.REQUEST_PIN)
                         return null;
                     FormPinRequest pinRequest = new FormPinRequest();
                     pinRequest.nameModule = operations.getModuleTitle(token.idModule);

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Remoting;
-using Net.Pkcs11;
-using Org.Melrotor.MisaTo.MelrotorCrypto.Utils;
+using static Org.Melrotor.MisaTo.MelrotorCrypto.Utils;
 using System.Windows.Forms;
-using Org.Melrotor.MisaTo.MelrotorCrypto.Utils.SmartCardDrivers;
 
 namespace Org.Melrotor.MisaTo.PKCS11_proxy
 {

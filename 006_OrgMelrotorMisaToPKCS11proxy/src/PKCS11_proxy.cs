@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
-using Org.Melrotor.MisaTo.MelrotorCrypto.Utils;
+using static Org.Melrotor.MisaTo.MelrotorCrypto.Utils;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography;
 using System.Windows.Forms;
@@ -14,7 +14,7 @@ using Org.Melrotor.MisaTo.MelrotorCrypto;
 using Net.Sf.Pkcs11.Wrapper;
 using Org.BouncyCastle.Asn1.X509;
 using Org.BouncyCastle.X509;
-using PKCS11Module;
+using static Org.Melrotor.MisaTo.PKCS11_proxy.PKCS11Module;
 using X509Certificate = Org.BouncyCastle.X509.X509Certificate;
 
 namespace Org.Melrotor.MisaTo.PKCS11_proxy {

@@ -1,12 +1,9 @@
 using Org.Melrotor.MisaTo.ACenter;
-using Org.Melrotor.MisaTo.Config;
-using Org.Melrotor.MisaTo.Installer;
-using Org.Melrotor.MisaTo.Layout.Services;
-using Org.Melrotor.MisaTo.Layout.Sign;
 using Org.Melrotor.MisaTo.MelrotorCrypto;
 using Org.Melrotor.MisaTo.MelrotorCrypto.Configuration;
 using Org.Melrotor.MisaTo.MelrotorCrypto.Graphic;
 using Org.Melrotor.MisaTo.PluginBase;
+using Delegates = Org.Melrotor.MisaTo.PluginBase.Delegates;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

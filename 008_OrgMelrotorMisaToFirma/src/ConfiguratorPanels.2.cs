@@ -8,14 +8,10 @@ namespace Org.Melrotor.MisaTo.Firma
 	using Org.BouncyCastle.Asn1;
 	using Org.Melrotor.MisaTo.API_Firma;
 	using Org.Melrotor.MisaTo.API_Firma.Crypto;
-	using Org.Melrotor.MisaTo.API_Firma.PDF;
-	using Org.Melrotor.MisaTo.API_Firma.PDF.PDFRender;
-	using Org.Melrotor.MisaTo.PDFRender;
 	using Org.Melrotor.MisaTo.PKCS11_proxy;
 	using Org.Melrotor.MisaTo.PluginBase;
 	using Org.Melrotor.MisaTo.MelrotorCrypto;
 	using Org.Melrotor.MisaTo.MelrotorCrypto.Revocation;
-	using Org.Melrotor.MisaTo.MelrotorCrypto.Tsp.Stamp;
 	using XCUtils = Org.Melrotor.MisaTo.MelrotorCrypto.Utils;
 
 	public partial class ConfiguratorPanels
@@ -100,16 +96,16 @@ namespace Org.Melrotor.MisaTo.Firma
 			RadioButton rdbuttn;
 			switch (modo)
 			{
-				case ModoDeSalida.modeExpressionValues.MODO_SIMPLE:
+				case ModoDeSalida.modeExpressionValues.SIMPLE:
 					rdbuttn = this.radioModeSimple;
 					break;
-				case ModoDeSalida.modeExpressionValues.MODO_DEFAULT:
+				case ModoDeSalida.modeExpressionValues.DEFAULT:
 					rdbuttn = this.radioModeDefault;
 					break;
-				case ModoDeSalida.modeExpressionValues.MODO_AUTHEN:
+				case ModoDeSalida.modeExpressionValues.AUTHEN:
 					rdbuttn = this.radioModeAuthen;
 					break;
-				case ModoDeSalida.modeExpressionValues.MODO_CUSTODY:
+				case ModoDeSalida.modeExpressionValues.CUSTODY:
 					rdbuttn = this.radioModeCustody;
 					break;
 				default:
@@ -117,7 +113,7 @@ namespace Org.Melrotor.MisaTo.Firma
 					break;
 			} 
 			rdbuttn.Checked = true;
-			this.textExpression.Enabled = (modo == ModoDeSalida.modeExpressionValues.MODO_CUSTOM);
+			this.textExpression.Enabled = (modo == ModoDeSalida.modeExpressionValues.CUSTOM);
 			activeTextExpression(modo);
 		}
 
@@ -127,7 +123,7 @@ namespace Org.Melrotor.MisaTo.Firma
 		/// </summary>
 		internal void activeTextExpression(ModoDeSalida.modeExpressionValues modo)
 		{
-			if (modo == ModoDeSalida.modeExpressionValues.MODO_CUSTOM)
+			if (modo == ModoDeSalida.modeExpressionValues.CUSTOM)
 			{
 				this.textExpression.Enabled = true;
 				this.textExpression.Text = this.sc_temp.genericConfig.modoDeSalida.expression;
@@ -174,7 +170,7 @@ namespace Org.Melrotor.MisaTo.Firma
 			StoreManager.SelResult mySel = helper.SelCertificate(sm, false, this.me, this.sc_temp, this.fc_temp);
 			switch (mySel)
 			{
-				case StoreManager.SelResult.OK_SEL:
+				case StoreManager.SelResult.OK:
 					CertWithKey cwk = sm.mgr.GetCertificateWithKey();
 					System.Security.Cryptography.X509Certificates.X509Certificate2 x500cert = cwk.MS;
 					if (fc_temp.infoCert == null)
@@ -189,7 +185,7 @@ namespace Org.Melrotor.MisaTo.Firma
 					this.verCerti.Enabled = true;
 					enableApplyButton();
 					break;
-				case StoreManager.SelResult.NON_SELEC:
+				case StoreManager.SelResult.NoCertSel:
 					break;
 				default:
 					tratarFalloSelection(mySel);
@@ -202,7 +198,7 @@ namespace Org.Melrotor.MisaTo.Firma
 		{
 			if (this.sc_temp.certConfig.mgr != null)
 			{
-				System.Security.Cryptography.X509Certificates.X509Certificate2UI.DisplayCertificate(sc_temp.certConfig.mgr.GetCertificateMS(), this.me.Handle);
+				X509Certificate2UI.DisplayCertificate(sc_temp.certConfig.mgr.GetCertificateMS(), this.me.Handle);
 			}
 		}
 
@@ -213,26 +209,26 @@ namespace Org.Melrotor.MisaTo.Firma
 		{
 			switch (err)
 			{
-				case StoreManager.SelResult.NON_CERT:
+				case StoreManager.SelResult.NoCerts:
 					MessageBox.Show(Lang.getString("There aren't personal certificates to perform signature"), Lang.getString("Certificate selection warning"), MessageBoxButtons.OK);
 					break;
-				case StoreManager.SelResult.NON_RSA_USE:
+				case StoreManager.SelResult.NoValidCerts:
 					MessageBox.Show(Lang.getString("None of the personal certificates was able to perform a digital signature"), Lang.getString("Certificate selection warning"), MessageBoxButtons.OK);
 					break;
-				case StoreManager.SelResult.NON_SELEC:
+				case StoreManager.SelResult.NoCertSel:
 					MessageBox.Show(Lang.getString("You will need a certificate to perform digital signature"), Lang.getString("Certificate selection warning"), MessageBoxButtons.OK);
 					break;
-				case StoreManager.SelResult.CERT_NO_KEY_AVAILABLE:
+				case StoreManager.SelResult.NoPrivKey:
 					MessageBox.Show(Lang.getString("Certificate has not a private key to sign"), Lang.getString("Certificate selection warning"), MessageBoxButtons.OK);
 					break;
-				case StoreManager.SelResult.COULDNT_LOAD_PKCS11:
-				case StoreManager.SelResult.PIN_CANCELED_BY_USER:
+				case StoreManager.SelResult.CryptoEXC:
+				case StoreManager.SelResult.EXC:
 					MessageBox.Show(Lang.getString("Failure accessing to digital certificate. If you are using a SmartCard, ensure it's well connected."), Lang.getString("Certificate selection warning"), MessageBoxButtons.OK);
 					break;
-				case StoreManager.SelResult.NON_SMART_CERT:
+				case StoreManager.SelResult.NoRSACerts:
 					MessageBox.Show(Lang.getString("There isn't any RSA key certificate within the certificate store"), Lang.getString("Certificate selection warning"), MessageBoxButtons.OK);
 					break;
-				case StoreManager.SelResult.CERT_NO_RSA_KEY:
+				case StoreManager.SelResult.DSACert:
 					MessageBox.Show(Lang.getString("Selected certificate has not an RSA key, therefore any digital signature will be performed"), Lang.getString("Certificate selection warning"), MessageBoxButtons.OK);
 					break;
 			}
@@ -336,14 +332,14 @@ namespace Org.Melrotor.MisaTo.Firma
 		{
 			if (this.basicSignRadio.Checked)
 			{
-				sc_temp.cmstype = CMSType.CADES_BES;
+				sc_temp.cmstype = CMSType.CAdES_BES;
 				this.cancNoRevocBox.Enabled = false;
 			} else if (this.onlyReferencesSigRadio.Checked)
 			{
-				sc_temp.cmstype = CMSType.CADES_C;
+				sc_temp.cmstype = CMSType.CAdES_C;
 				this.cancNoRevocBox.Enabled = true;
 			} else { // Se ha marcado el extended
-				sc_temp.cmstype = CMSType.CADES_XL;
+				sc_temp.cmstype = CMSType.CAdES_XL;
 				this.cancNoRevocBox.Enabled = true;
 			} 
 		}
@@ -412,7 +408,7 @@ namespace Org.Melrotor.MisaTo.Firma
 		/// </summary>
 		private void checkPadesBes_CheckedChanged(object sender, EventArgs e)
 		{
-			sc_temp.pdfConfig.Type = this.checkPadesBes.Checked ? PdfConfig.PAdESType.PAdES_BES : PdfConfig.PAdESType.Basic;
+			sc_temp.pdfConfig.Type = this.checkPadesBes.Checked ? PdfConfig.PAdESType.PAdES_BES : PdfConfig.PAdESType.None;
 			if (sc_temp.pdfConfig.Type == PdfConfig.PAdESType.PAdES_BES && this.checkPadesLTV.Checked)
 			{
 				sc_temp.pdfConfig.Type = PdfConfig.PAdESType.PAdES_LTV;
@@ -566,16 +562,16 @@ namespace Org.Melrotor.MisaTo.Firma
 				case PolicyHashAlg.SHA1:
 					if (myArray.Length != 20)
 					{
-						MessageBox.Show(Lang.getString("Hash value not valid for selected algorithm"));
+						MessageBox.Show(Lang.getString("Hash value not valid for selected algorithm."));
 						returnToHashValueAndType();
 						txtbox.Modified = false;
 						return;
 					}
 					break;
-				case PolicyHashAlg.SHA256:
+				case PolicyHashAlg.SHA2:
 					if (myArray.Length != 32)
 					{
-						MessageBox.Show(Lang.getString("Hash value not valid for selected algorithm"));
+						MessageBox.Show(Lang.getString("Hash value not valid for selected algorithm."));
 						returnToHashValueAndType();
 						txtbox.Modified = false;
 						return;

@@ -69,7 +69,7 @@ namespace Org.Melrotor.MisaTo.Firma
         {
             // The check is repeated here because the folder may have been removed after the button
             // was enabled.
-            if (Directory.Exists(sc_temp.genericConfig.PathCarpetaSalida)) System.Diagnostics.Process.Start("explorer.exe", sc_temp.genericConfig.PathCarpetaSalida);
+            if (Directory.Exists(sc_temp.genericConfig.PathCarpetaSalida)) System.Diagnostics.Process.Start(sc_temp.genericConfig.PathCarpetaSalida);
         }
         void resetOutputDir_Click(object sender, EventArgs e)
         {
@@ -130,31 +130,31 @@ namespace Org.Melrotor.MisaTo.Firma
         /// </summary>
         void radioModeSimple_CheckedChanged(object sender, EventArgs e)
         {
-            sc_temp.genericConfig.modoDeSalida.modeExpression = ModoDeSalida.modeExpressionValues.simple;
+            sc_temp.genericConfig.modoDeSalida.modeExpression = ModoDeSalida.modeExpressionValues.SIMPLE;
             this.activeTextExpression(sc_temp.genericConfig.modoDeSalida.modeExpression);
             this.enableApplyButton();
         }
         void radioModeDefault_CheckedChanged(object sender, EventArgs e)
         {
-            sc_temp.genericConfig.modoDeSalida.modeExpression = ModoDeSalida.modeExpressionValues.defaultExp;
+            sc_temp.genericConfig.modoDeSalida.modeExpression = ModoDeSalida.modeExpressionValues.DEFAULT;
             this.activeTextExpression(sc_temp.genericConfig.modoDeSalida.modeExpression);
             this.enableApplyButton();
         }
         void radioModeAuthen_CheckedChanged(object sender, EventArgs e)
         {
-            sc_temp.genericConfig.modoDeSalida.modeExpression = ModoDeSalida.modeExpressionValues.authentication;
+            sc_temp.genericConfig.modoDeSalida.modeExpression = ModoDeSalida.modeExpressionValues.AUTHEN;
             this.activeTextExpression(sc_temp.genericConfig.modoDeSalida.modeExpression);
             this.enableApplyButton();
         }
         void radioModeCustody_CheckedChanged(object sender, EventArgs e)
         {
-            sc_temp.genericConfig.modoDeSalida.modeExpression = ModoDeSalida.modeExpressionValues.custody;
+            sc_temp.genericConfig.modoDeSalida.modeExpression = ModoDeSalida.modeExpressionValues.CUSTODY;
             this.activeTextExpression(sc_temp.genericConfig.modoDeSalida.modeExpression);
             this.enableApplyButton();
         }
         void radioModeCustom_CheckedChanged(object sender, EventArgs e)
         {
-            sc_temp.genericConfig.modoDeSalida.modeExpression = ModoDeSalida.modeExpressionValues.custom;
+            sc_temp.genericConfig.modoDeSalida.modeExpression = ModoDeSalida.modeExpressionValues.CUSTOM;
             this.activeTextExpression(sc_temp.genericConfig.modoDeSalida.modeExpression);
             this.enableApplyButton();
         }

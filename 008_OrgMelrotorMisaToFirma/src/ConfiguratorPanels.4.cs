@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using System.Security.Cryptography.X509Certificates;
 
-using Org.Melrotor.MelrotorCrypto;
 using System.Resources;
 
 namespace Org.Melrotor.MisaTo.Firma

@@ -355,10 +355,10 @@ namespace Org.Melrotor.MisaTo.Firma
 
         internal void resetSelCert()
         {
-            // This assigns the default's mgr and infoCert to the working config. Viewing is
+            // This assigns the default's mgr and a copy of its infoCert to the working config. Viewing is
             // disabled after a reset, in the same way as when no certificate is loaded.
             this.sc_temp.certConfig.mgr = this.sc_default.certConfig.mgr;
-            this.fc_temp.infoCert = this.fc_default.infoCert;
+            this.fc_temp.infoCert = this.fc_default.infoCert == null ? null : this.fc_default.infoCert.Clone();
             this.nameCert.Text = Lang.getString(this.fc_default.infoCert.getSName());
             this.verCerti.Enabled = false;
             this.nameCert.BackColor = Color.LightYellow;
@@ -416,13 +416,13 @@ namespace Org.Melrotor.MisaTo.Firma
         {
             switch (t)
             {
-                case CMSType.XL_B:
+                case CMSType.CAdES_BES:
                     this.basicSignRadio.Checked = true;
                     break;
-                case CMSType.REF:
+                case CMSType.CAdES_C:
                     this.onlyReferencesSigRadio.Checked = true;
                     break;
-                case CMSType.XL_T:
+                case CMSType.CAdES_XL:
                     this.extendedSignRadio.Checked = true;
                     break;
                 // Any CMSType other than XL_B and REF, including XL_T, shows as the extended
@@ -449,7 +449,7 @@ namespace Org.Melrotor.MisaTo.Firma
             // PAdESBES_LTV. checkPadesBes is checked for every type but None, so LTV checked
             // always comes with BES checked.
             me.checkPadesLTV.Enabled = me.sc_temp.pdfConfig.Type == Org.Melrotor.MisaTo.API_Firma.PdfConfig.PAdESType.None ? false : true;
-            me.checkPadesLTV.Checked = me.sc_temp.pdfConfig.Type == Org.Melrotor.MisaTo.API_Firma.PdfConfig.PAdESType.PAdESBES_LTV ? true : false;
+            me.checkPadesLTV.Checked = me.sc_temp.pdfConfig.Type == Org.Melrotor.MisaTo.API_Firma.PdfConfig.PAdESType.PAdES_LTV ? true : false;
             me.checkPadesBes.Checked = me.sc_temp.pdfConfig.Type == Org.Melrotor.MisaTo.API_Firma.PdfConfig.PAdESType.None ? false : true;
             me.cb_pdfTST.Checked = me.fc_temp.usePDF_TS_ByDefault;
             me.cb_facturae.Checked = me.fc_temp.useFacturaE_Sign_XML;
@@ -464,7 +464,7 @@ namespace Org.Melrotor.MisaTo.Firma
             // Same mapping as initPrefFirma, but from the defaults. None of these values are
             // written back to sc_temp or fc_temp here.
             this.checkPadesLTV.Enabled = this.sc_default.pdfConfig.Type == Org.Melrotor.MisaTo.API_Firma.PdfConfig.PAdESType.None ? false : true;
-            this.checkPadesLTV.Checked = this.sc_default.pdfConfig.Type == Org.Melrotor.MisaTo.API_Firma.PdfConfig.PAdESType.PAdESBES_LTV ? true : false;
+            this.checkPadesLTV.Checked = this.sc_default.pdfConfig.Type == Org.Melrotor.MisaTo.API_Firma.PdfConfig.PAdESType.PAdES_LTV ? true : false;
             this.checkPadesBes.Checked = this.sc_default.pdfConfig.Type == Org.Melrotor.MisaTo.API_Firma.PdfConfig.PAdESType.None ? false : true;
             this.cb_pdfTST.Checked = this.fc_default.usePDF_TS_ByDefault;
             this.cb_facturae.Checked = this.fc_default.useFacturaE_Sign_XML;
@@ -524,37 +524,37 @@ namespace Org.Melrotor.MisaTo.Firma
             switch (signerCommit) 
             {
 
-                case SignerCommitments.ORIGIN :
+                case SignerCommitments.proofOfOrigin :
                 {
                 this.rb_origin.Checked = true;
                 break;
                 }
 
-                case SignerCommitments.RECEIPT :
+                case SignerCommitments.proofOfReceipt :
                 {
                 this.rb_receipt.Checked = true;
                 break;
                 }
                 
-                case SignerCommitments.DELIVERY :
+                case SignerCommitments.proofOfDelivery :
                 {
                 this.rb_delivery.Checked = true;
                 break;
                 }
 
-                case SignerCommitments.SENDER :
+                case SignerCommitments.proofOfSender :
                 {
                 this.rb_sender.Checked = true;
                 break;
                 }                        
 
-                case SignerCommitments.APPROVAL :
+                case SignerCommitments.proofOfApproval :
                 {
                 this.rb_approval.Checked = true;
                 break;
                 }
 
-                case SignerCommitments.CREATION :
+                case SignerCommitments.proofOfCreation :
                 {
                 this.rb_creation.Checked = true;
                 break;

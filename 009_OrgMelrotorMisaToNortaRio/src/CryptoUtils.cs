@@ -231,11 +231,11 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto
                 List<Asn1Encodable> attrs = getAttributes(aTable, "signingTime");
                 if (attrs != null && attrs.Count == 1)
                 {
-                    if(attrs[0] is DerUtcTime){
-                        signingTime = ((DerUtcTime)attrs[0]).ToDateTime();
-                    }else if(attrs[0] is DerGeneralizedTime){
+                    if(attrs[0] is Asn1UtcTime){
+                        signingTime = ((Asn1UtcTime)attrs[0]).ToDateTime();
+                    }else if(attrs[0] is Asn1GeneralizedTime){
 
-                        signingTime = ((DerGeneralizedTime)attrs[0]).ToDateTime();
+                        signingTime = ((Asn1GeneralizedTime)attrs[0]).ToDateTime();
                     }
                 }
                 return signingTime;
@@ -303,6 +303,13 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto
 
             }
             return null;
+        }
+
+        public static byte[] getMessageDigest(AttributeTable aTable)
+        {
+            List<Asn1Encodable> attrs = getAttributes(aTable, "messageDigest");
+            if (attrs == null) return null;
+            return Asn1OctetString.GetInstance(attrs[0]).GetOctets();
         }
 
 

@@ -6,8 +6,6 @@ using System.Reflection;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography.Xml;
-using sxCrypt;
-using xolidocryptorev;
 using Org.BouncyCastle.Cms;
 using Org.BouncyCastle.Asn1;
 using Org.BouncyCastle.Asn1.Cms;
@@ -19,9 +17,6 @@ using Org.BouncyCastle.X509;
 using Org.BouncyCastle.X509.Store;
 using Org.BouncyCastle.Utilities.Collections;
 using Org.BouncyCastle.Crypto.Digests;
-using CryptoAPIHelper;
-using Org.Melrotor.MisaTo.API_Verificacion.Result;
-using Org.Melrotor.MisaTo.API_Verificacion.Verification.Crypto;
 using Org.Melrotor.MisaTo.API_Firma.Crypto;
 using Org.BouncyCastle.Crypto.Parameters;
 using Org.BouncyCastle.Crypto;
@@ -33,11 +28,9 @@ using Org.BouncyCastle.Asn1.Esf;
 using Org.BouncyCastle.Asn1.Utilities;
 using Org.BouncyCastle.Asn1.Ess;
 using Org.BouncyCastle.Utilities;
-using Org.Melrotor.MisaTo.API_Verificacion.Verification;
 using Org.Melrotor.MisaTo.MelrotorCrypto;
 using Org.Melrotor.MisaTo.MelrotorCrypto.Revocation;
 using Org.Melrotor.MisaTo.PKCS11_proxy;
-using Org.Melrotor.MisaTo.API_Firma.Crypto.Message;
 
 namespace Org.Melrotor.MisaTo.API_Firma.Crypto
 {

@@ -13,7 +13,6 @@ using Microsoft.Win32;
 using Org.Melrotor.MisaTo.MelrotorCrypto.Configuration;
 
 using Ptr = System.IntPtr;
-using Org.Melrotor.MisaTo.MelrotorCrypto.Logging;
 
 #endregion
 

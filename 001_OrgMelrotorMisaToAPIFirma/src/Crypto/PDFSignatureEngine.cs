@@ -15,7 +15,6 @@ using Org.BouncyCastle.Utilities.Encoders;
 using Org.BouncyCastle.Asn1.X509;
 using Org.BouncyCastle.X509.Store;
 using Org.BouncyCastle.Tsp;
-using Org.Melrotor.MisaTo.API_Firma.Crypto.Attributes;
 using Org.BouncyCastle.Asn1;
 using Org.BouncyCastle.Ocsp;
 using Org.BouncyCastle.Crypto.Parameters;

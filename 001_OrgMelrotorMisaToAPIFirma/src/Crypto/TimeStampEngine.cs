@@ -4,9 +4,6 @@ using Org.BouncyCastle.Tsp;
 using Org.BouncyCastle.Asn1.Tsp;
 
 using Org.Melrotor.MisaTo.MelrotorCrypto;
-using Org.Melrotor.MisaTo.MelrotorCrypto.Cryptographic;
-using Org.Melrotor.MisaTo.MelrotorCrypto.Cryptographic.PKCS11;
-using Org.Melrotor.MisaTo.MelrotorCrypto.Cryptographic.PKCS12;
 using Org.Melrotor.MisaTo.MelrotorCrypto.Revocation;
 
 

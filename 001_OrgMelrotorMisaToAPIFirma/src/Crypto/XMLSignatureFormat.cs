@@ -9,10 +9,7 @@ using Org.Melrotor.MisaTo.MelrotorCrypto;
 using Org.BouncyCastle.Tsp;
 using System.IO;
 using API_Firma_def = Org.Melrotor.MisaTo.API_Firma;
-using Org.Melrotor.MisaTo.MelrotorCrypto.FileUtils;
 using Microsoft.Win32;
-using Org.Melrotor.MisaTo.MelrotorCrypto.Native;
-using OOXML.CertRetriever;
 
 namespace Org.Melrotor.MisaTo.API_Firma.Crypto
 {

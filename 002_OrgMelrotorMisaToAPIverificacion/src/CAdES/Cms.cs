@@ -17,6 +17,7 @@ using Org.BouncyCastle.Crypto;
 using Org.BouncyCastle.Security;
 using Org.BouncyCastle.X509;
 using Org.BouncyCastle.X509.Store;
+using Org.BouncyCastle.Utilities.Collections;
 using Org.Melrotor.MisaTo.API_verificacion.Common;
 using Org.Melrotor.MisaTo.API_verificacion.Interfaces;
 using Org.Melrotor.MisaTo.API_verificacion.MelrotorCryptoExp.Delegates;
@@ -94,7 +95,7 @@ namespace Org.Melrotor.MisaTo.API_verificacion.CAdES
                 {
                     try
                     {
-                        byte[] token = (byte[])originalCMS.SignedContent.GetContent();
+                        byte[] token = ((CmsProcessableByteArray)originalCMS.SignedContent).GetByteArray();
                         TstInfo info = TstInfo.GetInstance(Asn1Object.FromByteArray(token));
                         isTs = true;
                         tinfo = info;
@@ -145,7 +146,7 @@ namespace Org.Melrotor.MisaTo.API_verificacion.CAdES
                     EncryptedDigest signedDigest;
                     try
                     {
-                        signedDigest = EncryptedDigest.CreateFromEncrypted(si.DigestAlgorithmID.ObjectID, x509certificate.GetPublicKey(), si.GetSignature());
+                        signedDigest = EncryptedDigest.CreateFromEncrypted(si.DigestAlgorithmID.Algorithm, x509certificate.GetPublicKey(), si.GetSignature());
                     }
                     catch
                     {
@@ -171,7 +172,7 @@ namespace Org.Melrotor.MisaTo.API_verificacion.CAdES
                                 goto final;
                             }
 
-                            fileDigest = Digest.FromPrecalculatedData(si.DigestAlgorithmID.ObjectID, messageBytes);
+                            fileDigest = Digest.FromPrecalculatedData(si.DigestAlgorithmID.Algorithm, messageBytes);
 
                         }
                         catch
@@ -200,8 +201,7 @@ namespace Org.Melrotor.MisaTo.API_verificacion.CAdES
             if (si.SignerID != null)
             {
                 // Intentamos usar el SignerIdentifier
-                IX509Store x509Store = X509StoreFactory.Create("Certificate/Collection", new X509CollectionStoreParameters(certs));
-                ICollection founds = x509Store.GetMatches(si.SignerID);
+                List<X509Certificate> founds = new List<X509Certificate>(CollectionUtilities.CreateStore(certs).EnumerateMatches(si.SignerID));
                 if (founds.Count == 1)
                 {
                     foreach (X509Certificate cert in founds)
@@ -236,7 +236,7 @@ namespace Org.Melrotor.MisaTo.API_verificacion.CAdES
                     {
                         EssCertIDv2 ecid = si_ssv2.GetCerts()[0];
 
-                        certHashDigest = Digest.FromPrecalculatedData(new DigestAlgorithm(ecid.HashAlgorithm.ObjectID, ecid.HashAlgorithm.Parameters), ecid.GetCertHash());
+                        certHashDigest = Digest.FromPrecalculatedData(new DigestAlgorithm(ecid.HashAlgorithm.Algorithm, ecid.HashAlgorithm.Parameters), ecid.GetCertHash());
                     }
                 }
             }
@@ -468,7 +468,7 @@ namespace Org.Melrotor.MisaTo.API_verificacion.CAdES
                 //buscamos los cmschild que haya dentro de estos digestgroups
                 if (originalCMS.SignedContent != null)
                 {
-                    dg.updateBlock((byte[])originalCMS.SignedContent.GetContent());
+                    dg.updateBlock(((CmsProcessableByteArray)originalCMS.SignedContent).GetByteArray());
                 }
                 else
                 {
@@ -481,7 +481,7 @@ namespace Org.Melrotor.MisaTo.API_verificacion.CAdES
 
                 if (originalCMS.SignedContent != null)
                 {
-                    MemoryStream mb = new MemoryStream((byte[])originalCMS.SignedContent.GetContent());
+                    MemoryStream mb = new MemoryStream(((CmsProcessableByteArray)originalCMS.SignedContent).GetByteArray());
                     processAllHashes(mb, dg);
                 }
                 else if (reference.hasDataStream)
@@ -598,7 +598,7 @@ namespace Org.Melrotor.MisaTo.API_verificacion.CAdES
                     globalMatch = false;
 
                     MessageImprint mi = tinfo.MessageImprint;
-                    Digest newDigest = Digest.FromPrecalculatedData(mi.HashAlgorithm.ObjectID, mi.GetHashedMessage());
+                    Digest newDigest = Digest.FromPrecalculatedData(mi.HashAlgorithm.Algorithm, mi.GetHashedMessage());
 
                     DigestsGroup<int> dg = new DigestsGroup<int>();
 
@@ -615,7 +615,7 @@ namespace Org.Melrotor.MisaTo.API_verificacion.CAdES
                 }
                 else if (originalCMS.SignedContent != null && pdfData.isSHA1)
                 {
-                    byte[] tata = (byte[])originalCMS.SignedContent.GetContent();
+                    byte[] tata = ((CmsProcessableByteArray)originalCMS.SignedContent).GetByteArray();
                     Digest newDigest = Digest.FromPrecalculatedData(OiwObjectIdentifiers.IdSha1, tata);
 
                     DigestsGroup<int> dg = new DigestsGroup<int>();
@@ -669,16 +669,16 @@ namespace Org.Melrotor.MisaTo.API_verificacion.CAdES
                 if (isTs)
                 {
                     MessageImprint mi = tinfo.MessageImprint;
-                    IDigest jj = DigestUtilities.GetDigest(mi.HashAlgorithm.ObjectID);
+                    IDigest jj = DigestUtilities.GetDigest(mi.HashAlgorithm.Algorithm);
                     if (mi.GetHashedMessage().Length != jj.GetDigestSize())
                     {
                         return;
                     }
 
-                    Digest cosa = new Digest(mi.HashAlgorithm.ObjectID);
+                    Digest cosa = new Digest(mi.HashAlgorithm.Algorithm);
                     cosa.updateBlock(signerReference.getData());
 
-                    Digest test2 = Digest.FromPrecalculatedData(mi.HashAlgorithm.ObjectID, mi.GetHashedMessage());
+                    Digest test2 = Digest.FromPrecalculatedData(mi.HashAlgorithm.Algorithm, mi.GetHashedMessage());
                     globalMatch = test2.compare(cosa);
 
                     return;
@@ -704,7 +704,7 @@ namespace Org.Melrotor.MisaTo.API_verificacion.CAdES
                 FileDigestReference fdr = new FileDigestReference(this.reference.reference.filePath);
 
                 MessageImprint mi = tinfo.MessageImprint;
-                GlobalCmsDigest = Digest.FromPrecalculatedData(mi.HashAlgorithm.ObjectID, mi.GetHashedMessage());
+                GlobalCmsDigest = Digest.FromPrecalculatedData(mi.HashAlgorithm.Algorithm, mi.GetHashedMessage());
                 fdr.addDigest(GlobalCmsDigest, this);
 
                 fdr.callback = cb;//delegate method
@@ -902,13 +902,13 @@ namespace Org.Melrotor.MisaTo.API_verificacion.CAdES
         {
             RandomAccessFileOrArray raf = pdfData.reader.SafeFile;
 
-            PdfArray ar = (PdfArray)PdfReader.GetPdfObject(pdfData.dictionary.Get(PdfName.BYTERANGE));
+            PdfArray ar = (PdfArray)PdfReader.GetPdfObject(pdfData.dictionary.Get(PdfName.Byterange));
 
             try
             {
                 raf.ReOpen();
                 byte[] buf = new byte[8192];
-                ArrayList b = ar.ArrayList;
+                IList<PdfObject> b = ar.ArrayList;
                 for (int i = 0; i < b.Count; ++i)
                 {
                     int start = ((PdfNumber)b[i]).IntValue;
@@ -968,10 +968,10 @@ namespace Org.Melrotor.MisaTo.API_verificacion.CAdES
                 {
                 }
 
-                PdfName subfilter = (PdfName)PdfReader.GetPdfObject(v.Get(PdfName.SUBFILTER));
-                if (subfilter.Equals(PdfName.ADBE_X509_RSA_SHA1))
+                PdfName subfilter = (PdfName)PdfReader.GetPdfObject(v.Get(PdfName.Subfilter));
+                if (subfilter.Equals(PdfName.AdbeX509RsaSha1))
                 {
-                    PdfString cert = (PdfString)PdfReader.GetPdfObject(v.Get(PdfName.CERT));
+                    PdfString cert = (PdfString)PdfReader.GetPdfObject(v.Get(PdfName.Cert));
 
                     X509CertificateParser cp = new X509CertificateParser();
 
@@ -980,7 +980,7 @@ namespace Org.Melrotor.MisaTo.API_verificacion.CAdES
                         certs.Add(c);
                     }
                 }
-                else if (subfilter.Equals(PdfName.ADBE_PKCS7_SHA1))
+                else if (subfilter.Equals(PdfName.AdbePkcs7Sha1))
                 {
                     //este no tiene certificados
                     this.isSHA1 = true;

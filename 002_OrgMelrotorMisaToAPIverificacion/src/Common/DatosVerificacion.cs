@@ -13,8 +13,6 @@ using iTextSharp.text.pdf;
 
 using Org.Melrotor.MisaTo.API_verificacion.Interfaces;
 using Org.Melrotor.MisaTo.API_verificacion.CAdES;
-using Org.Melrotor.MisaTo.API_verificacion.PDF;
-using Org.Melrotor.MisaTo.API_verificacion.STSTReceiver;
 
 namespace Org.Melrotor.MisaTo.API_verificacion.Common
 {
@@ -392,7 +390,7 @@ namespace Org.Melrotor.MisaTo.API_verificacion.Common
                 // at the catch, keeping the defaults.
                 X509Certificate[] cadena = elfirmante.getMGCert().GetSimpleChain();
 
-                if (!elfirmante.getMGCert().chainFlagsOnNow.checkFlag(ManageCert._ChainFlagsEnum.CHAIN_FLAG_CUTTED))
+                if (!elfirmante.getMGCert().chainFlagsOnNow.checkFlag(ManageCert._ChainFlagsEnum.PARTIAL_CHAIN))
                     textCA = CryptoUtils.getSimpleName(cadena[cadena.Length - 1].SubjectDN.ToString(true, X509Name.DefaultSymbols));
                 else
                     textCA = Lang.getString("Incomplete certificate chain.");
@@ -479,7 +477,7 @@ namespace Org.Melrotor.MisaTo.API_verificacion.Common
 
                         X509Certificate[] cadenaSel = sl.mgcert.GetSimpleChain();
 
-                        if (!sl.mgcert.chainFlagsOnNow.checkFlag(ManageCert._ChainFlagsEnum.CHAIN_FLAG_CUTTED))
+                        if (!sl.mgcert.chainFlagsOnNow.checkFlag(ManageCert._ChainFlagsEnum.PARTIAL_CHAIN))
                             Sello.textoEntidad = CryptoUtils.getSimpleName(cadenaSel[cadenaSel.Length - 1].SubjectDN.ToString(true, X509Name.DefaultSymbols));
                         else
                             Sello.textoEntidad = Lang.getString("Incomplete certificate chain.");
@@ -628,7 +626,7 @@ namespace Org.Melrotor.MisaTo.API_verificacion.Common
                 ValorCRIC valuetmp = new ValorCRIC(Estado.incierto, Lang.getString("Not available"), Lang.getString("Not available"));
                     // Any match error, or a failed attribute match, is treated as a broken
                     // structure.
-                    if (elfirmante.getMatch().error == Match.MatchError.NO_ERROR && elfirmante.getMatch().matchAttributes)
+                    if (elfirmante.getMatch().error == SignMatch.Error.NO_ERROR && elfirmante.getMatch().matchAttributes)
                     {
                         // The data digest is checked only for plain signatures. Time stamps and
                         // PDF signatures pass on attributes alone, because their content match is
@@ -790,11 +788,10 @@ namespace Org.Melrotor.MisaTo.API_verificacion.Common
                 // correspondence grade already stored.
                 try
                 {
-                    CmsSignedHelper helper = new CmsSignedHelper();
 
                     if (elfirmante.getDataDigest() != null)
                     {
-                        algoritmoSigner = helper.GetDigestAlgName(elfirmante.getDataDigest().digestAlg.id.Id);
+                        algoritmoSigner = Org.BouncyCastle.Security.DigestUtilities.GetAlgorithmName(new Org.BouncyCastle.Asn1.DerObjectIdentifier(elfirmante.getDataDigest().digestAlg.id.Id));
                         // PDF signatures and time stamps show the container's global digests. The
                         // signer's match digests are used only when no global digest exists.
                         if ( tipoFirma.Equals(tipoCMS.PDF) || isTimeStamp)
@@ -889,22 +886,22 @@ namespace Org.Melrotor.MisaTo.API_verificacion.Common
                         // Commitment types not listed keep the text "Not available".
                         switch (testEpes.signerCommitment)
                         {
-                            case SignerCommitments.PROOF_OF_CREATION:
+                            case SignerCommitments.proofOfCreation:
                                 valuetmp.commitmentText = Lang.getString("The signer recognizes to have created, approved, and sent the message.");
                                 break;
-                            case SignerCommitments.PROOF_OF_RECEIPT:
+                            case SignerCommitments.proofOfReceipt:
                                 valuetmp.commitmentText = Lang.getString("The signer recognizes to have received the content of the message.");
                                 break;
-                            case SignerCommitments.PROOF_OF_DELIVERY:
+                            case SignerCommitments.proofOfDelivery:
                                 valuetmp.commitmentText = Lang.getString("The TSP providing that indication has delivered a message in a local store accessible to the recipient of the message.");
                                 break;
-                            case SignerCommitments.PROOF_OF_SENDER:
+                            case SignerCommitments.proofOfSender:
                                 valuetmp.commitmentText = Lang.getString("The entity providing that indication has sent the message (but not necessarily created it).");
                                 break;
-                            case SignerCommitments.PROOF_OF_APPROVAL:
+                            case SignerCommitments.proofOfApproval:
                                 valuetmp.commitmentText = Lang.getString("The signer has approved the content of the message.");
                                 break;
-                            case SignerCommitments.PROOF_OF_ORIGIN:
+                            case SignerCommitments.proofOfOrigin:
                                 valuetmp.commitmentText = Lang.getString("The signer has created the message (but not necessarily approved, nor sent it).");
                                 break;
                         }
@@ -1034,24 +1031,24 @@ namespace Org.Melrotor.MisaTo.API_verificacion.Common
                 // present at the signing date.
                 EnumFlags<ManageCert._ChainFlagsEnum> temptestFlags = new EnumFlags<ManageCert._ChainFlagsEnum>();
                 temptestFlags.delete(temptestFlags.enumValue);
-                temptestFlags.add(ManageCert._ChainFlagsEnum.CHAIN_FLAG_ANYTRUST);
+                temptestFlags.add(ManageCert._ChainFlagsEnum.ALL_OFFLINE);
                 temptestFlags.intersec(firmanteExplicito.getMGCert().chainFlagsOnDate.enumValue);
 
 
                 // This records the validity problem as seen at the signing date. The expiry flag
                 // added below comes from the current date.
-                bool timeinvalid = temptestFlags.checkFlag(ManageCert._ChainFlagsEnum.CHAIN_FLAG_NOT_YET_VALID | ManageCert._ChainFlagsEnum.CHAIN_FLAG_EXPIRED, true);
+                bool timeinvalid = temptestFlags.checkFlag(ManageCert._ChainFlagsEnum.CERT_NOT_YET_VALID | ManageCert._ChainFlagsEnum.CERT_EXPIRED, true);
 
                 // Expiry is checked against today. It is reported, but it does not lower the grade
                 // unless the certificate was also invalid at the signing date.
-                if (firmanteExplicito.getMGCert().chainFlagsOnNow.checkFlag(ManageCert._ChainFlagsEnum.CHAIN_FLAG_EXPIRED))
+                if (firmanteExplicito.getMGCert().chainFlagsOnNow.checkFlag(ManageCert._ChainFlagsEnum.CERT_EXPIRED))
                 {
-                    temptestFlags.add(ManageCert._ChainFlagsEnum.CHAIN_FLAG_EXPIRED);
+                    temptestFlags.add(ManageCert._ChainFlagsEnum.CERT_EXPIRED);
                 }
 
                 // No trust problem bits means the signer is trusted, and the function returns
                 // early.
-                if (!temptestFlags.checkFlag(ManageCert._ChainFlagsEnum.CHAIN_FLAG_ANYTRUST, true))
+                if (!temptestFlags.checkFlag(ManageCert._ChainFlagsEnum.ALL_OFFLINE, true))
                 {
                     value.estado = Estado.correcto;
                     value.textShort = Lang.getString("Trusted signer.");
@@ -1066,14 +1063,14 @@ namespace Org.Melrotor.MisaTo.API_verificacion.Common
                 {
                     switch (entero)
                     {
-                        case ManageCert._ChainFlagsEnum.CHAIN_FLAG_NOT_TIME_NESTED:
+                        case ManageCert._ChainFlagsEnum.NOT_TIME_VALID:
                             value.LowToLevel(Estado.incierto);
                             if (!origenTiempo.enumValue.Equals(DatosVerificacion.origenTime.NONE))
                                 information.AppendLine(Lang.getString("Some certificate of the chain was time invalid when the signature was created."));
                             else
                                 information.AppendLine(Lang.getString("Some certificate of the chain is time invalid and has an unknown status when the signature was created."));
                             break;
-                        case ManageCert._ChainFlagsEnum.CHAIN_FLAG_REFUSED_USAGE:
+                        case ManageCert._ChainFlagsEnum.CERT_PURPOSE_INVALID:
                             value.LowToLevel(Estado.invalido);
                             information.AppendLine(Lang.getString("Signer certificate has not digtal signature purpose."));
                             break;
@@ -1081,8 +1078,8 @@ namespace Org.Melrotor.MisaTo.API_verificacion.Common
 
                         // An expiry that happened after signing keeps the grade correcto and only
                         // adds an explanatory line.
-                        case ManageCert._ChainFlagsEnum.CHAIN_FLAG_NOT_YET_VALID:
-                        case ManageCert._ChainFlagsEnum.CHAIN_FLAG_EXPIRED:
+                        case ManageCert._ChainFlagsEnum.CERT_NOT_YET_VALID:
+                        case ManageCert._ChainFlagsEnum.CERT_EXPIRED:
                             if (!timeinvalid)
                             {
                                 expirado = true;
@@ -1097,23 +1094,23 @@ namespace Org.Melrotor.MisaTo.API_verificacion.Common
                                     information.AppendLine(Lang.getString("Signer certificate is time invalid and has an unknown status when the signature was created."));
                             }
                             break;
-                        case ManageCert._ChainFlagsEnum.CHAIN_FLAG_BROKEN_CRYPTO:
+                        case ManageCert._ChainFlagsEnum.NOT_SIGNATURE_VALID:
                             value.LowToLevel(Estado.invalido);
                             information.AppendLine(Lang.getString("Signer certificate has an invalid signature, so it can be manipulated and it's untrusted."));
                             break;
-                        case ManageCert._ChainFlagsEnum.CHAIN_FLAG_CUTTED:
+                        case ManageCert._ChainFlagsEnum.PARTIAL_CHAIN:
                             value.LowToLevel(Estado.incierto);
                             information.AppendLine(Lang.getString("Can't complete certificate chain. Missing intermediate certificates."));
                             break;
-                        case ManageCert._ChainFlagsEnum.CHAIN_FLAG_ROOT_AUTHORITY:
+                        case ManageCert._ChainFlagsEnum.UNTRUSTED_ROOT:
                             value.LowToLevel(Estado.incierto);
                             information.AppendLine(Lang.getString("Signer certificate depends on an untrusted certificate autority. Maybe you must install CA certificates."));
                             break;
                         // A self-signed root alone does not lower the grade. It is invalid only
                         // when combined with an untrusted root authority, and then only invalido
                         // is reported.
-                        case ManageCert._ChainFlagsEnum.CHAIN_FLAG_ROOT_SELF_SIGNED:
-                            if (!temptestFlags.checkFlag(ManageCert._ChainFlagsEnum.CHAIN_FLAG_ROOT_AUTHORITY))
+                        case ManageCert._ChainFlagsEnum.CERT_SELF_SIGNED:
+                            if (!temptestFlags.checkFlag(ManageCert._ChainFlagsEnum.UNTRUSTED_ROOT))
                             {
                                 expirado = true;
                             }
@@ -1168,12 +1165,12 @@ namespace Org.Melrotor.MisaTo.API_verificacion.Common
                 EnumFlags<ManageCert._ChainFlagsEnum> nuevetestflags = new EnumFlags<ManageCert._ChainFlagsEnum>();
                 nuevetestflags.add(TODOS_LOS_FLAGS);
 
-                nuevetestflags.delete(ManageCert._ChainFlagsEnum.CHAIN_FLAG_ANYTRUST);
+                nuevetestflags.delete(ManageCert._ChainFlagsEnum.ALL_OFFLINE);
                 nuevetestflags.intersec(firmanteExplicito.getMGCert().chainFlagsOnNow.enumValue);
 
                 // No remaining flags means no revocation problem was detected, and the function
                 // returns early with the "not revoked" texts.
-                if (nuevetestflags.enumValue == ManageCert._ChainFlagsEnum.CHAIN_FLAG_NONE)
+                if (nuevetestflags.enumValue == ManageCert._ChainFlagsEnum.NONE)
                 {
                     value.textShort = Lang.getString("Signer certificate is not revoked.");
                     StringBuilder ipendulator = new StringBuilder();
@@ -1195,12 +1192,12 @@ namespace Org.Melrotor.MisaTo.API_verificacion.Common
                 {
                     switch (entero)
                     {
-                        case ManageCert._ChainFlagsEnum.CHAIN_FLAG_REVOKED:
+                        case ManageCert._ChainFlagsEnum.CERT_REVOKED:
                             // A known signing time together with revocation at that date makes the
                             // result invalid. Revocation after the signing date leaves the grade
                             // unchanged. An unknown signing time makes any revocation invalid.
                             if (!origenTiempo.enumValue.Equals(origenTime.NONE) &&
-                                firmanteExplicito.getMGCert().chainFlagsOnDate.checkFlag(ManageCert._ChainFlagsEnum.CHAIN_FLAG_REVOKED))
+                                firmanteExplicito.getMGCert().chainFlagsOnDate.checkFlag(ManageCert._ChainFlagsEnum.CERT_REVOKED))
                             {
                                 value.LowToLevel(Estado.invalido);
                                 information.AppendLine(Lang.getString("Signer certificate was revoked when the signature was created."));
@@ -1209,7 +1206,7 @@ namespace Org.Melrotor.MisaTo.API_verificacion.Common
                                 information.AppendLine(Lang.getString("Revocation date: ") + firmanteExplicito.getMGCert().GetChain()[0].mainRevocationObject.revocationTime.ToString());
                             }
                             else if (!origenTiempo.enumValue.Equals(origenTime.NONE) &&
-                                     !firmanteExplicito.getMGCert().chainFlagsOnDate.checkFlag(ManageCert._ChainFlagsEnum.CHAIN_FLAG_REVOKED))
+                                     !firmanteExplicito.getMGCert().chainFlagsOnDate.checkFlag(ManageCert._ChainFlagsEnum.CERT_REVOKED))
                             {
                                 information.AppendLine(Lang.getString("Certificate was revoked after the signature was created."));
                                 information.AppendLine(Lang.getString("Revocation date: ") + firmanteExplicito.getMGCert().GetChain()[0].mainRevocationObject.revocationTime.ToString());
@@ -1221,35 +1218,35 @@ namespace Org.Melrotor.MisaTo.API_verificacion.Common
                             }
                             break;
 
-                        case ManageCert._ChainFlagsEnum.CHAIN_FLAG_NO_ANY_REVOKE_METHOD:
+                        case ManageCert._ChainFlagsEnum.CERT_REV_NO_INFO:
                             value.LowToLevel(Estado.incierto);
                             information.AppendLine(Lang.getString("Signer certificate has no mechanism to check revocation status."));
                             break;
-                        case ManageCert._ChainFlagsEnum.CHAIN_FLAG_NO_FRESH_DATA:
+                        case ManageCert._ChainFlagsEnum.CERT_REV_INCOMPLETE_INFO:
                             value.LowToLevel(Estado.incierto);
                             information.AppendLine(Lang.getString("Signer certificate hasn't enough informatiom to check revocation status."));
                             break;
-                        case ManageCert._ChainFlagsEnum.CHAIN_FLAG_MAYBE_REVOKED:
+                        case ManageCert._ChainFlagsEnum.CERT_TEMP_FAIL:
                             value.LowToLevel(Estado.incierto);
                             information.AppendLine(Lang.getString("Temporal failure obtaining revocation status for signer certificate."));
                             break;
-                        case ManageCert._ChainFlagsEnum.CHAIN_FLAG_UNKNOWN_REVOK_START:
+                        case ManageCert._ChainFlagsEnum.CERT_PERM_FAIL:
                             value.LowToLevel(Estado.incierto);
                             information.AppendLine(Lang.getString("Can't obtain revocation status for signer certificate."));
                             break;
-                        case ManageCert._ChainFlagsEnum.CHAIN_FLAG_UNKNOWN_REVOK_ANY:
+                        case ManageCert._ChainFlagsEnum.OTHER_PERM_FAIL:
                             value.LowToLevel(Estado.incierto);
                             information.AppendLine(Lang.getString("Can't obtain revocation status for some certificate of the chain."));
                             break;
-                        case ManageCert._ChainFlagsEnum.CHAIN_FLAG_MAYBE_REVOKED_ANY:
+                        case ManageCert._ChainFlagsEnum.OTHER_TEMP_FAIL:
                             value.LowToLevel(Estado.incierto);
                             information.AppendLine(Lang.getString("Temporal failure obtaining revocation status for some certificate of the chain."));
                             break;
                         // These chain-wide notes add text but do not lower the grade.
-                        case ManageCert._ChainFlagsEnum.CHAIN_FLAG_INCOMPLETE_ANY:
+                        case ManageCert._ChainFlagsEnum.OTHER_INCOMPLETE_REV_INFO:
                             information.AppendLine(Lang.getString("Some certificate of the chain has incomplete information to check revocation status."));
                             break;
-                        case ManageCert._ChainFlagsEnum.CHAIN_FLAG_NO_REVOK_ANY:
+                        case ManageCert._ChainFlagsEnum.OTHER_NO_REV_INFO:
                             information.AppendLine(Lang.getString("Some certificate of the chain has no mechanism to check revocation status."));
                             break;
                         // Unlisted flags lower the grade to incierto without adding text, so

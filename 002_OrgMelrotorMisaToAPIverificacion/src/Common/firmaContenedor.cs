@@ -9,6 +9,7 @@ using Org.BouncyCastle.Cms;
 using Org.BouncyCastle.Security;
 using Org.BouncyCastle.X509;
 using Org.BouncyCastle.X509.Store;
+using Org.BouncyCastle.Utilities.Collections;
 using Org.BouncyCastle.Asn1;
 using Org.BouncyCastle.Asn1.Cms;
 using Org.BouncyCastle.Asn1.X509;
@@ -16,17 +17,11 @@ using Org.BouncyCastle.Tsp;
 
 using iTextSharp.text.pdf;
 using Org.Melrotor.MisaTo.MelrotorCrypto;
-using Org.Melrotor.MisaTo.MelrotorIO;
-using Org.Melrotor.BatchAPI.common;
 
-using Org.Melrotor.MisaTo.API_verificacion.XMLDsig;
 using Org.Melrotor.MisaTo.API_verificacion.MelrotorCryptoExp;
 using Org.Melrotor.MisaTo.API_verificacion.Interfaces;
 using Org.Melrotor.MisaTo.API_verificacion.CAdES;
-using Org.Melrotor.MisaTo.API_verificacion.MelrotorIOExp;
-using Org.Melrotor.MisaTo.MelrotorIO.TransactionStrings;
 using Org.Melrotor.MisaTo.API_verificacion.XAdES;
-using Org.Melrotor.MisaTo.API_verificacion.MelrotorXML;
 
 
 namespace Org.Melrotor.MisaTo.API_verificacion.Common
@@ -235,11 +230,11 @@ namespace Org.Melrotor.MisaTo.API_verificacion.Common
             }
             // The generator only repackages existing signer infos and never signs, so its random
             // source does no work here.
-            CmsSignedDataGenerator CmsSignedDataGenerator = new CmsSignedDataGenerator(new SecureRandom(new byte[16]));
-            IX509Store store = null;
+            CmsSignedDataGenerator CmsSignedDataGenerator = new CmsSignedDataGenerator(new SecureRandom());
+            IStore<X509Certificate> store = null;
             try
             {
-                store = parser.GetCertificates("COLLECTION");
+                store = parser.GetCertificates();
                 if (store != null)
                 {
                     CmsSignedDataGenerator.AddCertificates(store);
@@ -249,10 +244,10 @@ namespace Org.Melrotor.MisaTo.API_verificacion.Common
             {
             }
 
-            IX509Store attributeCert = null;
+            IStore<X509V2AttributeCertificate> attributeCert = null;
             try
             {
-                attributeCert = parser.GetAttributeCertificates("COLLECTION");
+                attributeCert = parser.GetAttributeCertificates();
                 if (attributeCert != null)
                 {
                     CmsSignedDataGenerator.AddAttributeCertificates(attributeCert);
@@ -262,10 +257,10 @@ namespace Org.Melrotor.MisaTo.API_verificacion.Common
             {
             }
 
-            IX509Store crlStore = null;
+            IStore<X509Crl> crlStore = null;
             try
             {
-                crlStore = parser.GetCrls("COLLECTION");
+                crlStore = parser.GetCrls();
                 if (crlStore != null)
                 {
                     CmsSignedDataGenerator.AddCrls(crlStore);
@@ -619,7 +614,7 @@ namespace Org.Melrotor.MisaTo.API_verificacion.Common
             try
             {
                 AcroFields af = pdf.AcroFields;
-                System.Collections.ArrayList names = af.GetSignatureNames();
+                IList<string> names = af.GetSignatureNames();
                 if (names.Count == 0)
                 {
                     return;
@@ -631,12 +626,12 @@ namespace Org.Melrotor.MisaTo.API_verificacion.Common
                     PdfDictionary v = af.GetSignatureDictionary(name);
                     af.VerifySignature(name);
                     check = af.SignatureCoversWholeDocument(name);
-                    PdfName sub = (PdfName)PdfReader.GetPdfObject(v.Get(PdfName.SUBFILTER));
+                    PdfName sub = (PdfName)PdfReader.GetPdfObject(v.Get(PdfName.Subfilter));
 
-                    PdfString contents = (PdfString)PdfReader.GetPdfObject(v.Get(PdfName.CONTENTS));
-                    if (sub.Equals(PdfName.ADBE_X509_RSA_SHA1))
+                    PdfString contents = (PdfString)PdfReader.GetPdfObject(v.Get(PdfName.Contents));
+                    if (sub.Equals(PdfName.AdbeX509RsaSha1))
                     {
-                        PdfString cert = (PdfString)PdfReader.GetPdfObject(v.Get(PdfName.CERT));
+                        PdfString cert = (PdfString)PdfReader.GetPdfObject(v.Get(PdfName.Cert));
                         X509CertificateParser cf = new X509CertificateParser();
                         System.Collections.ArrayList certs = new System.Collections.ArrayList();
 
@@ -650,19 +645,9 @@ namespace Org.Melrotor.MisaTo.API_verificacion.Common
                         AlgorithmIdentifier alg = new AlgorithmIdentifier(Org.BouncyCastle.Asn1.Oiw.OiwObjectIdentifiers.Sha1WithRsa);
 
                         Asn1OctetString octetHash = (Asn1OctetString)Asn1Object.FromByteArray(contents.GetBytes());
-                        SignerInfo si = new SignerInfo(signer, algDigest, null, alg, octetHash, null);
+                        SignerInfo si = new SignerInfo(signer, algDigest, (Asn1Set)null, alg, octetHash, (Asn1Set)null);
 
-                        SignerInformation sinfo = new SignerInformation(si, alg.ObjectID, null, null);
-
-                        CmsSignedDataGenerator gen = new CmsSignedDataGenerator();
-                        System.Collections.ArrayList signers = new System.Collections.ArrayList();
-                        IX509Store store = X509StoreFactory.Create("CERTIFICATE/COLLECTION", new X509CollectionStoreParameters(certs));
-
-                        signers.Add(sinfo);
-                        gen.AddCertificates(store);
-                        gen.AddSigners(new SignerInformationStore(signers));
-
-                        cms = gen.Generate(null, false);
+                        cms = new CmsSignedData(new ContentInfo(CmsObjectIdentifiers.SignedData, new SignedData(new DerSet(algDigest), new ContentInfo(CmsObjectIdentifiers.Data, null), new DerSet(((X509Certificate)certs[0]).CertificateStructure), null, new DerSet(si))));
                     }
                     else
                     {

@@ -17,7 +17,7 @@ namespace Org.Melrotor.MisaTo.API_verificacion.XAdES {
 	using Org.Melrotor.MisaTo.API_verificacion.Common;
 	using Org.BouncyCastle.Crypto.Digests;
 	
-	using NameSpacesUtil;
+	using static Org.Melrotor.MisaTo.API_verificacion.XAdES.NameSpacesUtil;
 	using Org.Melrotor.MisaTo.API_verificacion.XAdES.SpecialCases;
 	using System.Windows.Forms;
 	using Org.Melrotor.MisaTo.MelrotorCrypto;
@@ -658,15 +658,15 @@ namespace Org.Melrotor.MisaTo.API_verificacion.XAdES {
 			} else if (internalSigned.Count >= 1) {
 				info.hasOutReferences = false;
 				// Only the first internal reference decides matchData; a later mismatch only sets
-				// the compared digest, and still from the first reference.
+				// the digests shown, from that reference.
 				xmlSigner.getMatch().matchData = (internalSigned[0].status == XMLReference.StatusCoincidence.MATCH);
 				xmlSigner.getMatch().dataDigest = this.internalSigned[0].digest;
 				foreach (XMLReference r in internalSigned) {
 					bool isMatch = r.status == XMLReference.StatusCoincidence.MATCH;
 					XAdESMatch.AddState(ref info.internalObjects, isMatch);
 					if (!isMatch) {
-						xmlSigner.getMatch().dataDigestCMP = this.internalSigned[0].digestCMP;
-						xmlSigner.getMatch().dataDigest = this.internalSigned[0].digest;
+						xmlSigner.getMatch().dataDigestCMP = r.digestCMP;
+						xmlSigner.getMatch().dataDigest = r.digest;
 					}
 				}
 				if (xmlSigner.getMatch().matchData) {
@@ -738,7 +738,7 @@ namespace Org.Melrotor.MisaTo.API_verificacion.XAdES {
 				
 				// A DigestInfo whose algorithm differs from SignatureMethod leaves the match unset
 				// rather than failed.
-				if (digestContent.AlgorithmID.ObjectID.Id != sig.digest.Id) {
+				if (digestContent.AlgorithmID.Algorithm.Id != sig.digest.Id) {
 					// los algoritmos no coinciden
 					return;
 				}
@@ -749,9 +749,9 @@ namespace Org.Melrotor.MisaTo.API_verificacion.XAdES {
 			
 				// Comparamos las firmas:
 				signatureOK = XMLUtilities.CompareArray(calculatedValue.getHash(), digestContent.GetDigest());
-				this.xmlSigner.SetMatch(signatureOK, calculatedValue, Digest.FromPrecalculatedData(digestContent.AlgorithmID.ObjectID, digestContent.GetDigest()));
+				this.xmlSigner.SetMatch(signatureOK, calculatedValue, Digest.FromPrecalculatedData(digestContent.AlgorithmID.Algorithm, digestContent.GetDigest()));
 				// Set the signature match
-				this.xmlSigner.getXmlMatch().signatureCoincidence = (signatureOK ? XAdESMatch.state.OK : XAdESMatch.state.Failed);
+				this.xmlSigner.getXmlMatch().signatureCoincidence = (signatureOK ? XAdESMatch.state.Ok : XAdESMatch.state.Error);
 			} catch {
 				// Algun error
 				this.signatureOK = false;
