@@ -75,15 +75,14 @@ namespace Org.Melrotor.MisaTo.API_Firma
             if (virtualPosition >= origLength)
                 return 0;
 
-            // When the request runs past the fixed length, count is reduced by the bytes left.
-            // Example: length 100, position 90, count 30 gives a count of 20.
+            // When the request runs past the fixed length, count is cut to the bytes left.
+            // Example: length 100, position 90, count 30 gives a count of 10.
             if (virtualPosition + count > origLength)
-                count -= (int)(origLength - virtualPosition);
+                count = (int)(origLength - virtualPosition);
 
-            // The position advances by the requested count, not by the number of bytes the inner
-            // stream returns.
-            virtualPosition += count;
-            return origStream.Read(buffer, offset, count);
+            int read = origStream.Read(buffer, offset, count);
+            virtualPosition += read;
+            return read;
         }
 
         /// <summary>

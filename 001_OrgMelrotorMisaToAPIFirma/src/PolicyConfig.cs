@@ -18,7 +18,7 @@ namespace Org.Melrotor.MisaTo.API_Firma
 		public bool enablePolicy = false;
 
 		[CustomSerializable]
-		private SignerCommitments _signerCommit = SignerCommitments.None;
+		private SignerCommitments _signerCommit = SignerCommitments.Undefined;
 
 		[CustomSerializable]
 		private PolicyData _policyData = null;
@@ -88,7 +88,7 @@ namespace Org.Melrotor.MisaTo.API_Firma
 		{
 			enableCommitment = false;
 			enablePolicy = false;
-			signerCommit = SignerCommitments.None;
+			signerCommit = SignerCommitments.Undefined;
 			policyData = new PolicyData ();
 		}
 

@@ -87,6 +87,7 @@ namespace Org.Melrotor.MisaTo.API_Firma
 			case SignatureType.XMLSignature:
 				// Signature types need a certificate; its subject and SHA1 hash of its encoding
 				// identify the signer in the log.
+				salida.type = ModoDeSalida.SignType.PKCS7;
 				salida.initializeTrans (config.certConfig.mgr.GetCertificate ());
 				
 				ls.cn = config.certConfig.mgr.GetCertificateBC().SubjectDN.ToString();
@@ -239,6 +240,8 @@ namespace Org.Melrotor.MisaTo.API_Firma
 				return "PDF";
 			case SignatureType.TimeStampDetached:
 				return "TST";
+			case SignatureType.XMLSignature:
+				return "XML";
 			default:
 				return "PKCS7";
 			}

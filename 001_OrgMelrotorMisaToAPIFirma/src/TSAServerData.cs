@@ -21,6 +21,7 @@ namespace Org.Melrotor.MisaTo.API_Firma
     /// Definition of TSA configuration
     /// </summary>
     [Serializable]
+    [CustomSerializable]
     public class TSAServerData : ICloneable
     {
         [CustomSerializable]
@@ -100,6 +101,7 @@ namespace Org.Melrotor.MisaTo.API_Firma
                     try
                     {
                         this._signAlgorithm = DigestAlgorithm.FromName(value);
+                        this._signAlgName = value;
                     }
                     catch
                     {
@@ -347,6 +349,65 @@ namespace Org.Melrotor.MisaTo.API_Firma
             }
 
             return result;
+        }
+    
+        /// <summary>Identifies the server across copies (clones keep it).</summary>
+        public int uniq
+        {
+            get { return this.id_tsa; }
+        }
+
+        /// <summary>
+        /// A list of servers with its chosen one, as the static list above does for one global
+        /// list; saved as the serialized list (ElElegido marks the chosen server).
+        /// </summary>
+        [CustomSerializable]
+        public class GrupoServidores
+        {
+            [CustomSerializable]
+            private string servidores = "";
+            private Dictionary<string, TSAServerData> lista;
+            private TSAServerData activo;
+
+            public GrupoServidores()
+            {
+            }
+
+            public GrupoServidores(Dictionary<string, TSAServerData> lista)
+            {
+                this.lista = lista;
+                this.servidores = MySerialize(new List<TSAServerData>(lista.Values));
+            }
+
+            public Dictionary<string, TSAServerData> getListaServidores()
+            {
+                if (lista == null)
+                    lista = ObtainDictionaryTSA(servidores);
+                return lista;
+            }
+
+            public TSAServerData TsaActive
+            {
+                get
+                {
+                    if (activo == null)
+                        foreach (TSAServerData t in getListaServidores().Values)
+                            if (t.ElElegido && !Utils.isEmpty(t.Url))
+                            {
+                                activo = t;
+                                break;
+                            }
+                    return activo;
+                }
+            }
+
+            public void setStablishedTSA(TSAServerData tsa)
+            {
+                foreach (TSAServerData t in getListaServidores().Values)
+                    t.ElElegido = t == tsa;
+                activo = tsa;
+                servidores = MySerialize(new List<TSAServerData>(lista.Values));
+            }
         }
     }
 }

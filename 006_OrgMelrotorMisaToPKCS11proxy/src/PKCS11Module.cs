@@ -397,6 +397,7 @@ namespace Org.Melrotor.MisaTo.PKCS11_proxy
 						break;
 
 				}
+				TryCloseSession(session);
 				ret.data = null;
 				return ret;
 			}
@@ -542,9 +543,9 @@ namespace Org.Melrotor.MisaTo.PKCS11_proxy
 				session.SignInit(new Mechanism(CKM.RSA_PKCS), privateKey);
 				byte[] dataSigned = session.Sign(data);
 				session.CloseSession();
-				// Signature length in bytes is the modulus bit length divided by 8, so 2048 bits
-				// gives 256; longer output is cut down to that length.
-				int octets = rsa.Modulus.BitLength >> 3;
+				// Signature length in bytes is the modulus bit length divided by 8 and rounded up, so
+				// 2048 bits gives 256; longer output is cut down to that length.
+				int octets = (rsa.Modulus.BitLength + 7) >> 3;
 				if (dataSigned.Length > octets)
 				{
 					byte[] aux = new byte[octets];

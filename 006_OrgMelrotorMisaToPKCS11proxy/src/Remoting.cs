@@ -54,7 +54,7 @@ namespace Org.Melrotor.MisaTo.PKCS11_proxy
             return "tcp://127.0.0.1:" + port + "/" + uri;
         }
 
-        /// <summary>Starts PKCS11ProxyServer.exe on a free port from the folder of this library.</summary>
+        /// <summary>Starts PKCS11ProxyServer.exe from the program folder on a free port.</summary>
         public void StartClient()
         {
             lastServerInstance = this;
@@ -68,7 +68,7 @@ namespace Org.Melrotor.MisaTo.PKCS11_proxy
             l.Start();
             serverPort = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
-            string exe = Path.Combine(Path.GetDirectoryName(typeof(Remoting).Assembly.Location), "PKCS11ProxyServer.exe");
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PKCS11ProxyServer.exe");
             ProcessStartInfo psi = new ProcessStartInfo(exe, serverPort.ToString());
             psi.UseShellExecute = false;
             server = Process.Start(psi);
@@ -90,11 +90,9 @@ namespace Org.Melrotor.MisaTo.PKCS11_proxy
                         return started.WaitOne(TimeSpan.FromSeconds(5));
                     }
                 }
-                catch (RemotingException)
+                catch
                 {
-                }
-                catch (SocketException)
-                {
+                    // Not listening yet.
                 }
                 Thread.Sleep(100);
             }

@@ -7,6 +7,7 @@ using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography.Xml;
 using Org.BouncyCastle.Cms;
+using AttributeTable = Org.BouncyCastle.Asn1.Cms.AttributeTable;
 using Org.BouncyCastle.Asn1;
 using Org.BouncyCastle.Asn1.Cms;
 using Org.BouncyCastle.Asn1.X509;
@@ -107,9 +108,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
                 cms_stream.AddDigests(DigestAlgorithm.FromName(sign.signAlgorithm).id.Id);
                 //Añadimos cadena de certificados
                 List<Org.BouncyCastle.X509.X509Certificate> certList = new List<Org.BouncyCastle.X509.X509Certificate>(sign.certConfig.mgr.GetSimpleChain());
-                IX509Store certs = X509StoreFactory.Create(
-                    "Certificate/Collection",
-                    new X509CollectionStoreParameters(certList));
+                IStore<Org.BouncyCastle.X509.X509Certificate> certs = CollectionUtilities.CreateStore(certList);
                 cms_stream.AddCertificates(certs);
                 sigStream = streams.Open("signfile", FileMode.Create);
 
@@ -220,7 +219,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
                 d = DigestFromData;
             else
                 d = Digest.FromData(DigestAlgorithm.FromName(digestOID), hash);
-            if (mycert.Type == CertWithKey.certType.CAPI)
+            if (mycert.Type == CertWithKey.certType.MS)
             {
                 byte[] firma1 = null;
                 Exception exception = null;
@@ -295,7 +294,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
                                     new Org.BouncyCastle.Math.BigInteger(1, pkey.DQ),
                                     new Org.BouncyCastle.Math.BigInteger(1, pkey.InverseQ));
                                 //Construye un DigestInfo, como hace el objeto RSA en Cryptoapi, y lo encripta con la clave privada captura del certificado
-                                DigestInfo di = new DigestInfo(new AlgorithmIdentifier(NistObjectIdentifiers.IdSha256.Id), d.getHash());
+                                DigestInfo di = new DigestInfo(new AlgorithmIdentifier(d.digestAlg.id), d.getHash());
 
                                 IBufferedCipher cipherrsa = CipherUtilities.GetCipher("RSA//PKCS1Padding");
                                 cipherrsa.Init(true, np);
@@ -331,9 +330,9 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
                         {
                             //DSA
                             ISigner couprod = (ISigner)SignerUtilities.GetSigner("NONEwithDSA");
-                            byte[] hash = d.getHash();
+                            byte[] dsaHash = d.getHash();
                             couprod.Init(false, mycert.BC.GetPublicKey());
-                            couprod.BlockUpdate(hash, 0, hash.Length);
+                            couprod.BlockUpdate(dsaHash, 0, dsaHash.Length);
                             if (couprod.VerifySignature(firma1))
                                 return firma1;
                         }
@@ -511,7 +510,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
                 // signing on one instance.
                 DigestFromData = d;
                 Org.BouncyCastle.X509.X509Certificate[] chain = sign.certConfig.mgr.GetSimpleChain();
-                IList list = new ArrayList();
+                List<Org.BouncyCastle.X509.X509Certificate> list = new List<Org.BouncyCastle.X509.X509Certificate>();
 
                 for (int i = 0; i < chain.Length; i++)
                 {
@@ -520,7 +519,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
                 bool checkRevoc = false;
                 // Revocation data is only gathered for CAdES-C and CAdES-XL, and never for
                 // timestamp-only signatures.
-                if (sign.signatureType != SignatureType.TimeStampDetached && sign.signatureType != SignatureType.TimeStamp)
+                if (sign.signatureType != SignatureType.TimeStampDetached && sign.signatureType != SignatureType.PDFTimeStamp)
                 {
                     if (sign.cmstype == CMSType.CAdES_C || sign.cmstype == CMSType.CAdES_XL)
                     {
@@ -532,9 +531,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
                 // certificates even when the format would not need it.
                 SignatureEngine.CheckChainFlags(sign, (sign.certConfig.cancelIfCertRevoked ? true : checkRevoc));
 
-                IX509Store x509certs = X509StoreFactory.Create(
-                "Certificate/Collection",
-                new X509CollectionStoreParameters(list));
+                IStore<Org.BouncyCastle.X509.X509Certificate> x509certs = CollectionUtilities.CreateStore(list);
 
 
 
@@ -548,14 +545,14 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
                 CmsSignedDataGenerator.cryptDelegate delegador = new CmsSignedDataGenerator.cryptDelegate(cryptHash);
                 // Añadimos el firmante y los identificadores del firmante y no firmante
                 //Estos atributos existirán si el cms es de tipo CAdES
-                Hashtable attributesSigned = null;
-                Hashtable attributesUnsigned = null;
+                Dictionary<DerObjectIdentifier, object> attributesSigned = null;
+                Dictionary<DerObjectIdentifier, object> attributesUnsigned = null;
 
                 // Obligatorio si no es PKCS7
                 if (sign.cmstype != CMSType.PKCS7)
                 {
-                    attributesSigned = new Hashtable();
-                    attributesUnsigned = new Hashtable();
+                    attributesSigned = new Dictionary<DerObjectIdentifier, object>();
+                    attributesUnsigned = new Dictionary<DerObjectIdentifier, object>();
                     /*El tipo de contenido (autenticado, obligatorio) */
                     DerObjectIdentifier ct = CryptoUtils.OID.getDOI("data");
                     Org.BouncyCastle.Asn1.Cms.Attribute attrCt = new Org.BouncyCastle.Asn1.Cms.Attribute(CmsAttributes.ContentType,
@@ -596,7 +593,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
                         IssuerSerial isuerAS = new IssuerSerial(new GeneralNames(
                                 new GeneralName(PrincipalUtilities.GetIssuerX509Principal(mainCert))),
                                 new DerInteger(mainCert.SerialNumber));
-                        EssCertIDv2 essCert = new EssCertIDv2(new AlgorithmIdentifier(CryptoUtils.getDigestOid(signAlg)),
+                        EssCertIDv2 essCert = new EssCertIDv2(new AlgorithmIdentifier(new DerObjectIdentifier(CryptoUtils.getDigestOid(signAlg))),
                             digest.getHash(),
                             isuerAS);
                         EssCertIDv2[] essCerts = { essCert };
@@ -633,18 +630,18 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
                         attributesSigned.Add(doi, melrotorRevInfo);
                     }
 
-                    if (sign.policyConfig != null && sign.policyConfig.enableCommitment && sign.policyConfig.signerCommit != SignerCommitments.NoCommitments)
+                    if (sign.policyConfig != null && sign.policyConfig.enableCommitment && sign.policyConfig.signerCommit != SignerCommitments.Undefined)
                     {
                         // Left null if the enum value has no case; it is then wrapped as is.
                         Org.BouncyCastle.Asn1.Esf.CommitmentTypeIndication comt = null;
                         switch (sign.policyConfig.signerCommit)
                         {
-                            case SignerCommitments.ProofOfOrigin: comt = new CommitmentTypeIndication(CryptoUtils.OID.getDOI("proofOfOrigin")); break;
-                            case SignerCommitments.ProofOfReceipt: comt = new CommitmentTypeIndication(CryptoUtils.OID.getDOI("proofOfReceipt")); break;
-                            case SignerCommitments.ProofOfDelivery: comt = new CommitmentTypeIndication(CryptoUtils.OID.getDOI("proofOfDelivery")); break;
-                            case SignerCommitments.ProofOfSender: comt = new CommitmentTypeIndication(CryptoUtils.OID.getDOI("proofOfSender")); break;
-                            case SignerCommitments.ProofOfApproval: comt = new CommitmentTypeIndication(CryptoUtils.OID.getDOI("proofOfApproval")); break;
-                            case SignerCommitments.ProofOfCreation: comt = new CommitmentTypeIndication(CryptoUtils.OID.getDOI("proofOfCreation")); break;
+                            case SignerCommitments.proofOfOrigin: comt = new CommitmentTypeIndication(CryptoUtils.OID.getDOI("proofOfOrigin")); break;
+                            case SignerCommitments.proofOfReceipt: comt = new CommitmentTypeIndication(CryptoUtils.OID.getDOI("proofOfReceipt")); break;
+                            case SignerCommitments.proofOfDelivery: comt = new CommitmentTypeIndication(CryptoUtils.OID.getDOI("proofOfDelivery")); break;
+                            case SignerCommitments.proofOfSender: comt = new CommitmentTypeIndication(CryptoUtils.OID.getDOI("proofOfSender")); break;
+                            case SignerCommitments.proofOfApproval: comt = new CommitmentTypeIndication(CryptoUtils.OID.getDOI("proofOfApproval")); break;
+                            case SignerCommitments.proofOfCreation: comt = new CommitmentTypeIndication(CryptoUtils.OID.getDOI("proofOfCreation")); break;
                         }
                         Org.BouncyCastle.Asn1.Cms.Attribute commtAttr = new Org.BouncyCastle.Asn1.Cms.Attribute(CryptoUtils.OID.getDOI("commitmentType"),
                             new DerSet(comt));
@@ -665,7 +662,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
                             switch (sign.policyConfig.policyData.policyHashAlg)
                             {
                                 case PolicyHashAlg.SHA1: policyhashAlgId = DigestAlgorithm.FromName("SHA1").id; break;
-                                case PolicyHashAlg.SHA256: policyhashAlgId = DigestAlgorithm.FromName("SHA256").id; break;
+                                case PolicyHashAlg.SHA2: policyhashAlgId = DigestAlgorithm.FromName("SHA256").id; break;
                             }
                             OtherHashAlgAndValue otherHash = new OtherHashAlgAndValue(new AlgorithmIdentifier(policyhashAlgId),
                                 new DerOctetString(Convert.FromBase64String(sign.policyConfig.policyData.policyHashValue)));
@@ -686,7 +683,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
                         {
                             var contentTypeOID = CryptoUtils.OID.getDOI("data");
                             Org.BouncyCastle.Asn1.Cms.Attribute contentHintsAttr = new Org.BouncyCastle.Asn1.Cms.Attribute(new DerObjectIdentifier("1.2.840.113549.1.9.16.2.4"),
-                               new DerSet(new DerSequence(contentTypeOID)));
+                               new DerSet((Asn1Encodable)new DerSequence(contentTypeOID)));
                             attributesSigned.Add(new DerObjectIdentifier("1.2.840.113549.1.9.16.2.4"), contentHintsAttr);
                         }
                     }
@@ -842,7 +839,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
         /// </summary>
         private SignerInformation GetUniqueSigner(CmsSignedData cms)
         {
-            ICollection signers = cms.GetSignerInfos().GetSigners();
+            var signers = cms.GetSignerInfos().GetSigners();
             if (signers.Count != 1)
             {
                 throw new SignException("Internal Error. Signers != 1.");
@@ -866,15 +863,15 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
             {
                 SignerInformation signer = GetUniqueSigner(cms);
 
-                Hashtable table = null;
+                IDictionary<DerObjectIdentifier, object> table = null;
                 if (signer.UnsignedAttributes != null)
                 {
-                    table = signer.UnsignedAttributes.ToHashtable();
+                    table = signer.UnsignedAttributes.ToDictionary();
                 }
                 // A signer without unsigned attributes starts from an empty table.
                 if (table == null)
                 {
-                    table = new Hashtable();
+                    table = new Dictionary<DerObjectIdentifier, object>();
                 }
 
                 try
@@ -912,7 +909,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
                 signer = SignerInformation.ReplaceUnsignedAttributes(signer, attributeTable);
 
                 // The store holds only the modified signer, which replaces the sole original.
-                Org.BouncyCastle.Cms.SignerInformationStore someSigners = new SignerInformationStore(new ArrayList() { signer });
+                Org.BouncyCastle.Cms.SignerInformationStore someSigners = new SignerInformationStore(signer);
 
                 //Reemplazamos el firmante original por el modificado
                 return CmsSignedData.ReplaceSigners(cms, someSigners);

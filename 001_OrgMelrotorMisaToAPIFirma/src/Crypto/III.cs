@@ -125,7 +125,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
                 // dropped.
                 for (int k = 0; k < col.Count; k++)
                     if (col[k].HasPrivateKey)
-                        certs4Collection.Add(col[k], (int)CertWithKey.Types.MS);
+                        certs4Collection.Add(col[k], (int)CertWithKey.certType.MS);
                 // Miramos certificados en PCKS#11
                 // Si el proveedor Pkcs#11 está activado y cargado adquirimos los certificados
                 // Pcks#11 están disponibles
@@ -233,7 +233,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
             // Colección para finalmente filtrar por CertWithKey
             CertWithKeyCollection harvestedColection = null;
             // obtenemos los del pkcs#11 si states está establecido y dejamos guardados los certificados del pkcs#11 pues habrán menos certificados volátiles
-            if (info.certType != (int)MelrotorCrypto.CertType.MS)
+            if (info.certType != (int)PKCS11_proxy.CertWithKey.certType.MS)
             {
                 // Any failure while reading the token is swallowed, and the search continues with
                 // the Windows store only.
@@ -259,11 +259,11 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
             if (harvestedColection == null)
                 harvestedColection = new CertWithKeyCollection();
             // Añadimos los certificados MS independientemente, serán los guardados previamente
-            harvestedColection.Add(col, (int)CertWithKey.Types.MS);
+            harvestedColection.Add(col, (int)CertWithKey.certType.MS);
 
 
             if (extraStore != null && extraStore.extra != null)
-                harvestedColection.Add(extraStore.getAllMsCollection(), (int)CertWithKey.Types.MS);
+                harvestedColection.Add(extraStore.getAllMsCollection(), (int)CertWithKey.certType.MS);
 
             // Filtramos la columna general por número de serie
             if (serial == null || hCert == null || snom == null)
@@ -556,44 +556,44 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
         private bool CheckFlags(IWin32Window owner, EnumFlags<ManageCert._ChainFlagsEnum> flags, bool isCritical)
         {
             DialogResult dr = DialogResult.Yes;
-            if (flags.checkFlag(ManageCert._ChainFlagsEnum.CERT_TRUST_IS_NOT_VALID_FOR_USAGE))
+            if (flags.checkFlag(ManageCert._ChainFlagsEnum.CERT_PURPOSE_INVALID))
             {
                 dr = CheckFlagsMsg(owner, "Selected cert has not digital signature purpose.", isCritical);
                 if (dr == DialogResult.No)
                     return false;
             }
-            if (flags.checkFlag(ManageCert._ChainFlagsEnum.CERT_TRUST_IS_NOT_TIME_VALID))
+            if (flags.checkFlag(ManageCert._ChainFlagsEnum.CERT_EXPIRED))
             {
                 dr = CheckFlagsMsg(owner, "Selected cert is expired.", isCritical);
                 if (dr == DialogResult.No)
                     return false;
             }
-            if (flags.checkFlag(ManageCert._ChainFlagsEnum.CERT_TRUST_IS_REVOKED))
+            if (flags.checkFlag(ManageCert._ChainFlagsEnum.CERT_REVOKED))
             {
                 dr = CheckFlagsMsg(owner, "Selected cert is revoked.", isCritical);
                 if (dr == DialogResult.No)
                     return false;
             }
-            if (flags.checkFlag(ManageCert._ChainFlagsEnum.CERT_TRUST_IS_OFFLINE_REVOCATION) ||
-                flags.checkFlag(ManageCert._ChainFlagsEnum.CERT_TRUST_REVOCATION_STATUS_UNKNOWN))
+            if (flags.checkFlag(ManageCert._ChainFlagsEnum.CERT_TEMP_FAIL) ||
+                flags.checkFlag(ManageCert._ChainFlagsEnum.CERT_PERM_FAIL))
             {
                 dr = CheckFlagsMsg(owner, "There was a problem obtaining revocation information of selected certificate.", isCritical);
                 if (dr == DialogResult.No)
                     return false;
             }
-            if (flags.checkFlag(ManageCert._ChainFlagsEnum.CERT_TRUST_IS_NOT_TIME_NESTED))
+            if (flags.checkFlag(ManageCert._ChainFlagsEnum.CERT_NOT_YET_VALID))
             {
                 dr = CheckFlagsMsg(owner, "Selected certificate has not yet entered into its validity interval. ", isCritical);
                 if (dr == DialogResult.No)
                     return false;
             }
-            if (flags.checkFlag(ManageCert._ChainFlagsEnum.CERT_TRUST_IS_TIME_NESTED))
+            if (flags.checkFlag(ManageCert._ChainFlagsEnum.NOT_TIME_VALID))
             {
                 dr = CheckFlagsMsg(owner, "Some cert on chain does not fulfil time requirements.", isCritical);
                 if (dr == DialogResult.No)
                     return false;
             }
-            if (flags.checkFlag(ManageCert._ChainFlagsEnum.CERT_TRUST_IS_SELF_SIGNED))
+            if (flags.checkFlag(ManageCert._ChainFlagsEnum.CERT_SELF_SIGNED))
             {
                 dr = CheckFlagsMsg(owner, "Selected cert is a selfsigned certificate and would not be recognized for a third authority.", isCritical);
                 if (dr == DialogResult.No)
@@ -601,44 +601,44 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
             }
             // The untrusted root warning is skipped for self-signed certificates, which already
             // had their own alert.
-            if (flags.checkFlag(ManageCert._ChainFlagsEnum.CERT_TRUST_IS_UNTRUSTED_ROOT) && !flags.checkFlag(ManageCert._ChainFlagsEnum.CERT_TRUST_IS_SELF_SIGNED))
+            if (flags.checkFlag(ManageCert._ChainFlagsEnum.UNTRUSTED_ROOT) && !flags.checkFlag(ManageCert._ChainFlagsEnum.CERT_SELF_SIGNED))
             {
                 dr = CheckFlagsMsg(owner, "Selected cert is endorsed by a not recognized authority.", isCritical);
                 if (dr == DialogResult.No)
                     return false;
             }
-            if (flags.checkFlag(ManageCert._ChainFlagsEnum.CERT_TRUST_IS_PARTIAL_CHAIN))
+            if (flags.checkFlag(ManageCert._ChainFlagsEnum.PARTIAL_CHAIN))
             {
                 dr = CheckFlagsMsg(owner, "Selected cert is part of a chain that can not be completed.", isCritical);
                 if (dr == DialogResult.No)
                     return false;
             }
-            if (flags.checkFlag(ManageCert._ChainFlagsEnum.CERT_TRUST_REVOCATION_INFO_INCOMPLETE))
+            if (flags.checkFlag(ManageCert._ChainFlagsEnum.CERT_REV_INCOMPLETE_INFO))
             {
                 dr = CheckFlagsMsg(owner, "Selected cert has an incomplete source data for obtaining revocation info. Revoked status can not be stablished.", isCritical);
                 if (dr == DialogResult.No)
                     return false;
             }
-            if (flags.checkFlag(ManageCert._ChainFlagsEnum.CERT_TRUST_NO_ISSUANCE_CHAIN_POLICY))
+            if (flags.checkFlag(ManageCert._ChainFlagsEnum.CERT_REV_NO_INFO))
             {
                 dr = CheckFlagsMsg(owner, "Selected cert has not revocation source available. Revoked status can not be stablished.", isCritical);
                 if (dr == DialogResult.No)
                     return false;
             }
-            if (flags.checkFlag(ManageCert._ChainFlagsEnum.CERT_TRUST_IS_NOT_SIGNATURE_VALID))
+            if (flags.checkFlag(ManageCert._ChainFlagsEnum.NOT_SIGNATURE_VALID))
             {
                 dr = CheckFlagsMsg(owner, "Selected cert has an invalid digital signature.", isCritical);
                 if (dr == DialogResult.No)
                     return false;
             }
-            if (flags.checkFlag(ManageCert._ChainFlagsEnum.CERT_TRUST_CTL_IS_NOT_SIGNATURE_VALID) || flags.checkFlag(ManageCert._ChainFlagsEnum.CERT_TRUST_CTL_IS_NOT_TIME_VALID))
+            if (flags.checkFlag(ManageCert._ChainFlagsEnum.OTHER_TEMP_FAIL) || flags.checkFlag(ManageCert._ChainFlagsEnum.OTHER_PERM_FAIL))
             {
                 dr = CheckFlagsMsg(owner, "There was a problem obtaining revocation information of some certificate in certificate chain.", isCritical);
                 if (dr == DialogResult.No)
                     return false;
             }
             // This is the last check, and its answer decides the return value directly.
-            if (flags.checkFlag(ManageCert._ChainFlagsEnum.CERT_TRUST_IS_CYCLIC))
+            if (flags.checkFlag(ManageCert._ChainFlagsEnum.OTHER_REVOKED))
             {
                 dr = CheckFlagsMsg(owner, "Some certificate in certificate chain is revoked.", isCritical);
             }

@@ -62,7 +62,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
             
 			// For LTV the CMS is built as plain CAdES-BES, because revocation data is written
 			// afterwards into the PDF's DSS by AddLtv instead of inside the signature.
-			if(!doTS && (sign.pdfConfig.Type == PdfConfig.PAdESType.LTV)){
+			if(!doTS && (sign.pdfConfig.Type == PdfConfig.PAdESType.PAdES_LTV)){
 				sign.cmstype = CMSType.CAdES_BES;
 			}
 
@@ -72,7 +72,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
                 {
                     #region Check_Chain
                     bool chainCheck = false;
-                    if ((sign.signatureType != SignatureType.TimeStampDetached) && (sign.signatureType != SignatureType.NewTimeStampDocument))
+                    if ((sign.signatureType != SignatureType.TimeStampDetached) && (sign.signatureType != SignatureType.PDFTimeStamp))
                     {
                         if ((sign.cmstype == CMSType.CAdES_C) || (sign.cmstype == CMSType.CAdES_XL))
                             chainCheck = true;
@@ -124,13 +124,13 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
 					return new ResultDetailed(ResultDetailed.Result.FAIL,Lang.getString("Certified PDF. These documents can't be modified."));
 				}
 
-				PdfDictionary perms = (PdfDictionary)PdfReader.GetPdfObject(reader.Catalog.Get(PdfName.PERMS));
+				PdfDictionary perms = (PdfDictionary)PdfReader.GetPdfObject(reader.Catalog.Get(PdfName.Perms));
 				bool pdfa = PdfUtil.getPDFAConformance(reader);
 
 
 				// A UR entry under Perms means usage rights, which an incremental signature would
 				// break.
-				if(perms != null && perms.Get(PdfName.UR) != null)
+				if(perms != null && perms.Get(PdfName.Ur) != null)
 				{
 					sign.change_status(data.FileName, status.ERROR, Lang.getString("PDF with Usage Rights cannot be modified."));
 					return new ResultDetailed(ResultDetailed.Result.FAIL,Lang.getString("PDF with Usage Rights cannot be modified."));
@@ -338,7 +338,6 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
 							BaseFont bf =  BaseFont.CreateFont(ttf_path, BaseFont.CP1252, true);
 							sap.Layer2Font = new iTextSharp.text.Font(bf,-1f);
 						}
-						sap.MaxFontSignature = maxFontSignature;					
 						sap.Layer2Text = buf.ToString();
 					}
 					else{
@@ -365,9 +364,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
 				if(p.validityCheck)
 				{
 					sap.Acro6Layers = false;
-					sap.disableN1 = false;
-					sap.disableN3 = false;
-					sap.disableN4 = true;
+					sap.Layer4Text = "";
 				}else{
 					sap.Acro6Layers = true;
 				}
@@ -376,21 +373,21 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
 				string signAlgorithm = sign.signAlgorithm;
 				bool forcepkcs7sha1 = false;
 				if(doTS){
-					dic = new PdfSignature(PdfName.ADOBE_PPKMS, new PdfName("ETSI.RFC3161"));
+					dic = new PdfSignature(PdfName.AdobePpkms, new PdfName("ETSI.RFC3161"));
 					dic.Put(PdfName.TYPE, new PdfName("DocTimeStamp"));
 				}else{
 					// The SHA1 PKCS#7 subfilter is used only with SHA1, Basic PAdES and the
 					// pkcs7sha1 option together.
-					if(signAlgorithm == "SHA1" && sign.pdfConfig.Type==(PdfConfig.PAdESType.Basic)){
+					if(signAlgorithm == "SHA1" && sign.pdfConfig.Type==(PdfConfig.PAdESType.None)){
 						forcepkcs7sha1 = sign.pdfConfig.pkcs7sha1;
 					}
-					if(sign.pdfConfig.Type==(PdfConfig.PAdESType.Basic)){
+					if(sign.pdfConfig.Type==(PdfConfig.PAdESType.None)){
 						if(forcepkcs7sha1)
-							dic = new PdfSignature(PdfName.ADOBE_PPKMS, PdfName.ADBE_PKCS7_SHA1);
+							dic = new PdfSignature(PdfName.AdobePpkms, PdfName.AdbePkcs7Sha1);
 						else
-							dic = new PdfSignature(PdfName.ADOBE_PPKMS, PdfName.ADBE_PKCS7_DETACHED);
+							dic = new PdfSignature(PdfName.AdobePpkms, PdfName.AdbePkcs7Detached);
 					}else{
-						dic = new PdfSignature(PdfName.ADOBE_PPKMS, new PdfName("ETSI.CAdES.detached"));
+						dic = new PdfSignature(PdfName.AdobePpkms, new PdfName("ETSI.CAdES.detached"));
 					}
 				}
 				dic.Date = new PdfDate(sap.SignDate);
@@ -398,7 +395,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
                 if (doTS)
                     dic.Name = string.Empty;
                 else
-                    dic.Name = PdfPKCS7.GetSubjectFields(sign.certConfig.mgr.GetCertificateBC()).GetField("CN");
+                    dic.Name = PdfPkcs7.GetSubjectFields(sign.certConfig.mgr.GetCertificateBC()).GetField("CN");
 				if(sap.Reason != null)
 					dic.Reason = sap.Reason;
 				if(sap.Location != null)
@@ -409,7 +406,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
 				byte[] PKCS7bytes=null;
 				byte[] outc = null;
 				
-				Hashtable exc = new Hashtable();
+				var exc = new System.util.NullValueDictionary<PdfName,int>();
                 if (!doTS)
                 {
                     // The estimate grows with the chain length plus a 200 margin, and doubles when
@@ -443,7 +440,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
 				// PreClose reserves room in the output for the signature before hashing, and iText
 				// counts that room in hex characters, so csize bytes need csize*2 digits plus 2
 				// for the angle brackets; csize 8000 reserves 16002.
-				exc[PdfName.CONTENTS] = csize * 2 + 2;
+				exc[PdfName.Contents] = csize * 2 + 2;
 				sap.PreClose(exc);
 
 				Stream s = sap.RangeStream;
@@ -520,12 +517,12 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
 				Array.Copy(outc, 0, PKCS7bytes, 0, outc.Length);
 				
 
-				dic2.Put(PdfName.CONTENTS, new PdfString(PKCS7bytes).SetHexWriting(true));
+				dic2.Put(PdfName.Contents, new PdfString(PKCS7bytes).SetHexWriting(true));
 				// Closing writes the signature into the reserved space; the file has to be
 				// complete and closed before AddLtv reopens it.
 				sap.Close(dic2);
 				Utils.tryClose(fileout);
-				if(!doTS && (sign.pdfConfig.Type == PdfConfig.PAdESType.LTV)){
+				if(!doTS && (sign.pdfConfig.Type == PdfConfig.PAdESType.PAdES_LTV)){
 					// The VRI key is the SHA1 of the whole padded contents buffer, zeros included,
 					// as PAdES LTV expects for the signature.
 					AddLtv(Org.BouncyCastle.Security.DigestUtilities.CalculateDigest("SHA1",PKCS7bytes), sign, data,password,outfile);
@@ -634,7 +631,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
 
 			// This lets a file opened with only the user password be loaded; checkPermissions then
 			// decides whether signing may go on.
-			PdfReader.allowOpenWithUserPass = true;
+			PdfReader.AllowOpenWithFullPermissions = true;
 
 			if(password != null)
 			{
@@ -756,7 +753,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
 		public void checkPermissions(PdfReader reader){
             try
             {
-                if (reader.ownerPasswordUsed){
+                if (reader.ComputeUserPassword() != null){
                     return;
                 }
                 int p = reader.Permissions;
@@ -951,7 +948,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
 			catalog.Put(new PdfName("DSS"), stamperImp.AddToBody(dss, false).IndirectReference);
 			// The catalog must be marked used, or the incremental update would not rewrite it and
 			// the new DSS would not be linked.
-			stamperImp.MarkUsed(catalog);
+			stamperImp.AddToBody(catalog, r.Trailer.GetAsIndirectObject(PdfName.Root));
 			// Close the stamper
 			s.Close();
 		}

@@ -160,8 +160,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
 
 				TimeStampResponse resp = DoSignatureToTSR(sign, data, out ret);
 
-				// The output entry gets no content in this operation; it is closed whatever the
-				// result.
+				// The copy of the input written while hashing is closed whatever the result.
 				io.Close("outfile");
 
 				if (ret.result == ResultDetailed.Result.OK)

@@ -930,7 +930,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
                     certDigest = doc.CreateElement("etsi", "EncapsulatedTimeStamp", ETSI_URI);
 
 
-                    Canonicalization can3 = new Canonicalization(Canonicalization.canonType.Original);
+                    Canonicalization can3 = new Canonicalization(Canonicalization.canonType.XML_C14N_20010315);
 
                     byte[] contentTimestamp = can3.DoCanonicalization(signatureValue.SelectNodes(XMLUtilities.CompletePath(".")));
 
@@ -1008,7 +1008,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
 
 
 
-            Canonicalization can2 = new Canonicalization(Canonicalization.canonType.Original);
+            Canonicalization can2 = new Canonicalization(Canonicalization.canonType.XML_C14N_20010315);
 
 
             string strToWrite = Encoding.UTF8.GetString(can2.DoCanonicalization(doc.SelectNodes(XMLUtilities.CompletePath("."))));
@@ -1059,7 +1059,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
             PKCS11_proxy.CertWithKey cert = sign.certConfig.mgr.GetCertificateWithKey();
 
 
-            if (cert.Type == PKCS11_proxy.CertWithKey.certType.MS_CAPIcert)
+            if (cert.Type == PKCS11_proxy.CertWithKey.certType.MS)
             {
 
 
@@ -1227,7 +1227,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
                 return null;
 
             }
-            else if (cert.Type == PKCS11_proxy.CertWithKey.certType.PKCS11_cert)
+            else if (cert.Type == PKCS11_proxy.CertWithKey.certType.PKCS11)
             {
 
                 try
@@ -1288,7 +1288,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
 
         private Org.BouncyCastle.Cms.SignerInformation GetUniqueSigner(CmsSignedData cms)
         {
-            System.Collections.ICollection cc = cms.GetSignerInfos().GetSigners();
+            var cc = cms.GetSignerInfos().GetSigners();
             if (cc.Count != 1)
             {
 
