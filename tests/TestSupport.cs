@@ -1,6 +1,11 @@
 using System;
 using System.Globalization;
 using System.Threading;
+using Xunit;
+
+// The UI tests open modal dialogs, which under Mono disable every window of the process, and the
+// suite's tests point the user's configuration folder elsewhere: the classes run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Org.Melrotor.MisaTo.Tests
 {

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Globalization;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Org.Melrotor.MisaTo.PKCS11_proxy;
 using Org.Melrotor.MisaTo.PluginBase;
@@ -32,10 +30,9 @@ namespace Org.Melrotor.MisaTo.ACenter
         {
             Application.EnableVisualStyles();
             settings = Settings.Load();
-            // Language finds the catalogues among the loaded assemblies.
+            // Language finds the catalogues among the loaded assemblies; the texts follow the
+            // current UI culture.
             Assembly.Load("MisaTo.Messages");
-            // The texts follow the UI culture, on every thread the suite starts too.
-            CultureInfo.DefaultThreadCurrentUICulture = Thread.CurrentThread.CurrentUICulture;
             LogReg.path = settings.gconfig.PathLOG;
             LogReg.active = settings.gconfig.enabledLOG;
             pkcs11Control = new PKCS11Control();
@@ -56,6 +53,8 @@ namespace Org.Melrotor.MisaTo.ACenter
             mainSuite.startNews();
             mainSuite.startDefaultPlugin();
             Application.Run(mainSuite);
+            // Unloads the modules, which also ends the PKCS#11 proxy server.
+            pkcs11Control.LoadConfigModules(null);
         }
     }
 }

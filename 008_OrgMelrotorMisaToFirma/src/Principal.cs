@@ -111,7 +111,10 @@ namespace Org.Melrotor.MisaTo.Firma
             if (signConfig == null)
                 signConfig = SignConfig.getDefaultInstance();
             if (firmaConfig == null)
+            {
                 firmaConfig = FirmaConfiguration.getDefaultInstance();
+                firmaConfig.infoCert = null;
+            }
             signConfig.LogReg = new API_Firma.LogReg(PluginConnect.Log);
             CertificateInfo.setTimeCache(delegate { return firmaConfig.timeCache; });
             if (Properties.Settings.Default.migrateTSA)
@@ -179,12 +182,13 @@ namespace Org.Melrotor.MisaTo.Firma
             }
         }
 
-        internal static ConfiguratorPanels OpenOptions()
+        public static ConfiguratorPanels OpenOptions()
         {
+            PrincipalForm owner = getForm();
             SignConfig sc = signConfig.Clone();
             FirmaConfiguration fc = firmaConfig.Clone();
             Button apply = null;
-            ConfiguratorPanels cp = new ConfiguratorPanels(getForm(), sc, fc, delegate { apply.Enabled = true; }, SignConfig.getDefaultInstance(), FirmaConfiguration.getDefaultInstance());
+            ConfiguratorPanels cp = new ConfiguratorPanels(owner, sc, fc, delegate { apply.Enabled = true; }, SignConfig.getDefaultInstance(), FirmaConfiguration.getDefaultInstance());
             apply = (Button)cp.Controls["applyBut"];
             EventHandler keep = delegate
             {

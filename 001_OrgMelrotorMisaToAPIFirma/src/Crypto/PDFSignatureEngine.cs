@@ -949,8 +949,10 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
 			// The catalog must be marked used, or the incremental update would not rewrite it and
 			// the new DSS would not be linked.
 			stamperImp.AddToBody(catalog, r.Trailer.GetAsIndirectObject(PdfName.Root));
-			// Close the stamper
+			// Close the stamper; iTextSharp 3.8.1 leaves its output stream open, and closing the
+			// overwrite stream is what appends the update to the file.
 			s.Close();
+			overwriteStream.Close();
 		}
 		#endregion
 
