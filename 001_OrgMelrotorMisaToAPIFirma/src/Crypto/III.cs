@@ -118,7 +118,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
                 X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
                 store.Open(OpenFlags.OpenExistingOnly);
                 X509Certificate2Collection col = new X509Certificate2Collection();
-                col = store.Certificates;
+                col.AddRange(store.Certificates);
                 store.Close();
                 certs4Collection = new CertWithKeyCollection();
                 // Only certificates with a private key can sign, so entries without one are
