@@ -20,28 +20,16 @@ namespace Org.Melrotor.MisaTo.API_verificacion
             b.Name = "verify";
             b.Text = getTitle();
             b.Size = new Size(150, 40);
-            b.BackgroundImage = image(b.Text, Color.WhiteSmoke);
-            b.BackgroundImage2 = image(b.Text, Color.Gainsboro);
-            b.BackgroundImage3 = b.BackgroundImage2;
-            b.BackgroundImage4 = image(b.Text, Color.Silver);
+            // The button art is missing: one blank placeholder stands for every state.
+            Bitmap blank = new Bitmap(150, 40);
+            using (Graphics g = Graphics.FromImage(blank))
+                g.Clear(Color.WhiteSmoke);
+            b.BackgroundImage = b.BackgroundImage2 = b.BackgroundImage3 = b.BackgroundImage4 = blank;
             ButtonInfo info = new ButtonInfo();
             info.button = b;
             info.pluginName = "verify";
             info.plugin = this;
             return new ButtonInfo[] { info };
-        }
-
-        private static Bitmap image(string text, Color back)
-        {
-            Bitmap bmp = new Bitmap(150, 40);
-            using (Graphics g = Graphics.FromImage(bmp))
-            using (StringFormat f = new StringFormat())
-            {
-                g.Clear(back);
-                f.Alignment = f.LineAlignment = StringAlignment.Center;
-                g.DrawString(text, SystemFonts.DefaultFont, Brushes.Black, new RectangleF(0, 0, 150, 40), f);
-            }
-            return bmp;
         }
 
         public override Control getMainForm(Form owner)

@@ -19,37 +19,22 @@ namespace Org.Melrotor.MisaTo.Firma
             return new ButtonInfo[] { button("sign"), button("timestamp") };
         }
 
-        /// <summary>
-        /// MyButton draws only its images, so each state gets the title written on a plain image.
-        /// </summary>
         private ButtonInfo button(string name)
         {
             MyButton b = new MyButton();
             b.Name = name;
             b.Text = Principal.getTitle(name);
             b.Size = new Size(150, 40);
-            b.BackgroundImage = image(b.Text, Color.WhiteSmoke);
-            b.BackgroundImage2 = image(b.Text, Color.Gainsboro);
-            b.BackgroundImage3 = b.BackgroundImage2;
-            b.BackgroundImage4 = image(b.Text, Color.Silver);
+            // The button art is missing: one blank placeholder stands for every state.
+            Bitmap blank = new Bitmap(150, 40);
+            using (Graphics g = Graphics.FromImage(blank))
+                g.Clear(Color.WhiteSmoke);
+            b.BackgroundImage = b.BackgroundImage2 = b.BackgroundImage3 = b.BackgroundImage4 = blank;
             ButtonInfo info = new ButtonInfo();
             info.button = b;
             info.pluginName = name;
             info.plugin = this;
             return info;
-        }
-
-        private static Bitmap image(string text, Color back)
-        {
-            Bitmap bmp = new Bitmap(150, 40);
-            using (Graphics g = Graphics.FromImage(bmp))
-            using (StringFormat f = new StringFormat())
-            {
-                g.Clear(back);
-                f.Alignment = f.LineAlignment = StringAlignment.Center;
-                g.DrawString(text, SystemFonts.DefaultFont, Brushes.Black, new RectangleF(0, 0, 150, 40), f);
-            }
-            return bmp;
         }
 
         public override Control getMainForm(Form owner)
