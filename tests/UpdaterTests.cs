@@ -126,7 +126,7 @@ namespace Org.Melrotor.MisaTo.Tests
             string windows = Windows();
             Assert.Contains(Es("Update process - MisaTo"), windows);
             Assert.Contains(Es("Update process required information obtained"), windows);
-            Assert.Contains(Es("Completed Download. Checking downloaded files"), windows);
+            Assert.Contains("\"Descarga completada. Comprobando los archivos descargados\"", windows);
             Rectangle screen = System.Windows.Forms.Screen.PrimaryScreen.Bounds;
             using (Bitmap shot = new Bitmap(screen.Width, screen.Height))
             {

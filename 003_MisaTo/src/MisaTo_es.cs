@@ -815,6 +815,24 @@ namespace MisaTo {
 					t.Add("PAdES format supported only in Adobe Reader X and later.", "Formato PAdES solo soportado en Adobe Reader X y posterior.");
 					t.Add("PAdES-LTV format replaces -XL profile in PDF.", "PAdES-LTV reemplaza la información del perfil -XL en PDF.");
 					t.Add("Apply .xsig extension for XML FacturaE signatures", "Establecer extensión .xsig para firmas XML formato FacturaE");
+					// The updater's texts.
+					t.Add("An error happened during install process. Try again later.", "Se produjo un error durante la instalación. Inténtelo más tarde.");
+					t.Add("An error happened during the copy of install file. Try again later", "Se produjo un error al copiar el archivo de instalación. Inténtelo más tarde");
+					t.Add("An error happened during update process. Can't complete the update process Try again later.", "Se produjo un error durante la actualización. No se puede completar la actualización. Inténtelo más tarde.");
+					t.Add("An error happened during update process. Try again later", "Se produjo un error durante la actualización. Inténtelo más tarde");
+					t.Add("An error happened during update process. Try again later.", "Se produjo un error durante la actualización. Inténtelo más tarde.");
+					t.Add("An error happened launching install process. Try again later.", "Se produjo un error al lanzar la instalación. Inténtelo más tarde.");
+					t.Add("Completed Download. Checking downloaded files", "Descarga completada. Comprobando los archivos descargados");
+					t.Add("Downloaded files correctly checked", "Archivos descargados comprobados correctamente");
+					t.Add("Downloading required files...", "Descargando los archivos necesarios...");
+					t.Add("Install process failed. Try again later.", "La instalación ha fallado. Inténtelo más tarde.");
+					t.Add("Invalid or corrupt downloaded files. Can't complete update process. Try again later", "Archivos descargados no válidos o dañados. No se puede completar la actualización. Inténtelo más tarde");
+					t.Add("Obtaining information for the update process...", "Obteniendo la información para la actualización...");
+					t.Add("Operation failed", "La operación ha fallado");
+					t.Add("Start", "Iniciar");
+					t.Add("Update install process is beginning", "Comienza la instalación de la actualización");
+					t.Add("Update process - MisaTo", "Proceso de actualización - MisaTo");
+					t.Add("Update process required information obtained", "Obtenida la información necesaria para la actualización");
 					// The flag is set only after every Add has succeeded. Until then, the
 					// fast-path check fails and callers go on to the locked block. If an Add
 					// throws, this line is never reached.
