@@ -131,7 +131,7 @@ namespace Org.Melrotor.MisaTo.Tests
         /// <summary>An RSS stand-in on 127.0.0.1 that serves rss for every request.</summary>
         private static HttpListener Feed(string rss, out string url)
         {
-            url = "http://127.0.0.1:" + FreePort() + "/rss.xml";
+            url = "http://127.0.0.1:" + LocalPorts.Free() + "/rss.xml";
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add(url.Substring(0, url.LastIndexOf('/') + 1));
             listener.Start();
@@ -150,15 +150,6 @@ namespace Org.Melrotor.MisaTo.Tests
                 catch (Exception) { }
             }) { IsBackground = true }.Start();
             return listener;
-        }
-
-        private static int FreePort()
-        {
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
         }
 
         [Fact]
@@ -211,7 +202,7 @@ namespace Org.Melrotor.MisaTo.Tests
                 settings.Save();
                 MainSuite suite = Start("en-US");
                 Assert.Equal(new[] { "First", "Second" }, News(suite));
-                On(() => { Program.settings.feeds["xmlRSS"] = "http://127.0.0.1:" + FreePort() + "/rss.xml"; suite.startNews(); return 0; });
+                On(() => { Program.settings.feeds["xmlRSS"] = "http://127.0.0.1:" + LocalPorts.Free() + "/rss.xml"; suite.startNews(); return 0; });
                 Assert.Equal(new[] { "Check the news for MisaTo app in the web" }, News(suite));
             }
         }

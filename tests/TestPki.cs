@@ -49,12 +49,12 @@ namespace Org.Melrotor.MisaTo.Tests
         static TestPki()
         {
             Directory.CreateDirectory(Dir);
-            int httpPort = FreePort(), ocspPort = FreePort();
+            int httpPort = LocalPorts.Free(), ocspPort = LocalPorts.Free();
             string httpBase = "http://127.0.0.1:" + httpPort + "/";
             OcspUrl = "http://127.0.0.1:" + ocspPort + "/";
             CrlUrl = httpBase + "inter.crl";
             RootCrlUrl = httpBase + "root.crl";
-            DeadUrl = "http://127.0.0.1:" + FreePort() + "/";
+            DeadUrl = "http://127.0.0.1:" + LocalPorts.Free() + "/";
             Root = Make("root", "CN=Test Root CA,O=MisaTo Tests", null, true, null, null);
             Inter = Make("inter", "CN=Test Intermediate CA,O=MisaTo Tests", Root, true, null, RootCrlUrl);
             File.WriteAllText(Path.Combine(Dir, "index.txt"), "");
@@ -226,15 +226,6 @@ namespace Org.Melrotor.MisaTo.Tests
             try { http.Stop(); } catch (Exception) { }
             try { Trust(false); } catch (Exception) { }
             try { Directory.Delete(Dir, true); } catch (Exception) { }
-        }
-
-        private static int FreePort()
-        {
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
         }
 
         private static void WritePem(string path, object o)

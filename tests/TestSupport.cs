@@ -1,5 +1,7 @@
 using System;
 using System.Globalization;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using Xunit;
 
@@ -22,6 +24,19 @@ namespace Org.Melrotor.MisaTo.Tests
         public void Dispose()
         {
             Thread.CurrentThread.CurrentUICulture = old;
+        }
+    }
+
+    /// <summary>A 127.0.0.1 port that nothing listens on at the moment of the call.</summary>
+    public static class LocalPorts
+    {
+        public static int Free()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
         }
     }
 }
