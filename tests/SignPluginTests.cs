@@ -51,6 +51,8 @@ namespace Org.Melrotor.MisaTo.Tests
             outDir = Directory.CreateDirectory(Path.Combine(dir, "out")).FullName;
             Principal.signConfig.genericConfig.PathCarpetaSalida = outDir;
             Principal.signConfig.genericConfig.PathRegistroSalida = Path.Combine(dir, "log.csv");
+            // Each test is one suite session: the plugin's Sign, and with it the log, starts anew.
+            typeof(Principal).GetField("sign", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new Sign());
         }
 
         public void Dispose()
@@ -188,7 +190,7 @@ namespace Org.Melrotor.MisaTo.Tests
         }
 
         [Fact]
-        public void FormSignsAPdfAndAnotherFileWithTheSavedCertificate()
+        public void FormSignsAPdfAndAnotherFileWithTheSavedCertificateAndLogsEachRun()
         {
             X509Certificate2 cert = StoreCertificate();
             Principal.firmaConfig.infoCert = new StoreManager.preloadInfo(cert.SerialNumber, cert.SubjectName.Name, cert.GetHashCode().ToString(), cert.GetPublicKeyString(), 0);
@@ -205,9 +207,12 @@ namespace Org.Melrotor.MisaTo.Tests
                 doc.Add(new Paragraph("to sign"));
                 doc.Close();
             }
-            RunForm("sign", txt, pdf);
+            Principal.signConfig.genericConfig.enableLogFirma = true;
+            RunForm("sign", txt);
+            RunForm("sign", pdf);
             string[] made = Directory.GetFiles(outDir).Select(Path.GetExtension).OrderBy(x => x).ToArray();
             Assert.Equal(new[] { ".p7b", ".pdf" }, made.Where(x => x != ".txt").ToArray());
+            Assert.Equal(new[] { txt, pdf }, File.ReadAllLines(Path.Combine(dir, "log.csv")).Skip(1).Select(l => l.Split(';')[1].Trim('"')));
         }
 
         [Fact]

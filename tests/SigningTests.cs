@@ -292,7 +292,12 @@ namespace Org.Melrotor.MisaTo.Tests
                 CertWithKey cert = control.operations.getAllCertificates(true).getCertWithKey(token.Certificate);
                 SignConfig sc = Config(cert);
                 string[] outs = Sign(sc, Write("doc.txt", new byte[] { 6 }), control);
-                Verified(new CmsSignedData(new CmsProcessableByteArray(new byte[] { 6 }), File.ReadAllBytes(outs[1])), token.Certificate);
+                SignerInformation si = Verified(new CmsSignedData(new CmsProcessableByteArray(new byte[] { 6 }), File.ReadAllBytes(outs[1])), token.Certificate);
+                // As outside verifiers check it: the PKCS#1 block holds the DigestInfo with NULL parameters (RFC 8017 9.2).
+                Org.BouncyCastle.Crypto.IBufferedCipher rsa = Org.BouncyCastle.Security.CipherUtilities.GetCipher("RSA//PKCS1Padding");
+                rsa.Init(false, new X509CertificateParser().ReadCertificate(token.Certificate.RawData).GetPublicKey());
+                Assert.Equal(new Org.BouncyCastle.Asn1.X509.DigestInfo(new Org.BouncyCastle.Asn1.X509.AlgorithmIdentifier(new DerObjectIdentifier(si.DigestAlgOid), DerNull.Instance),
+                    Org.BouncyCastle.Security.DigestUtilities.CalculateDigest(si.DigestAlgOid, si.GetEncodedSignedAttributes())).GetEncoded(Asn1Encodable.Der), rsa.DoFinal(si.GetSignature()));
             }
             finally
             {

@@ -251,31 +251,50 @@ namespace Org.Melrotor.MisaTo.Tests
 
         /// <summary>
         /// Out of process, because the manual is looked for beside the executable: the suite is run
-        /// from the tests' folder and "User Manual" clicked with xdotool.
+        /// from the tests' folder and "User Manual" clicked with xdotool. With no desktop running,
+        /// xdg-open hands the shipped PDF to $BROWSER, a script that records it.
         /// </summary>
         [Fact]
         public void ManualLinkOpensTheManualOfTheUILanguage()
         {
-            string doc = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DOC");
             string opened = Path.Combine(home, "opened.txt");
-            foreach (string lang in new[] { "es_firmado_por", "en_signed_by" })
-                Script(Path.Combine(doc, "Manual_MisaTo_V_1_0_0_" + lang + "_MELROTOR_SYSTEMS.pdf"), opened);
             ProcessStartInfo start = new ProcessStartInfo("mono", "MisaTo.exe") { WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory, UseShellExecute = false };
             start.EnvironmentVariables["LANG"] = "es_ES.UTF-8";
             start.EnvironmentVariables["XDG_CONFIG_HOME"] = home;
+            start.EnvironmentVariables["BROWSER"] = Script(Path.Combine(home, "browser"), opened);
             Process suite = Process.Start(start);
             try
             {
-                Assert.EndsWith("DOC/Manual_MisaTo_V_1_0_0_es_firmado_por_MELROTOR_SYSTEMS.pdf", Wait(() =>
+                string manual = Wait(() =>
                 {
                     Process.Start("xdotool", "search --name ^MisaTo$ mousemove --window %1 290 452 click 1 sleep 1").WaitForExit();
                     return File.Exists(opened) ? File.ReadAllText(opened).Trim() : null;
-                }));
+                });
+                Assert.EndsWith("DOC/Manual_MisaTo_V_1_0_0_es_firmado_por_MELROTOR_SYSTEMS.pdf", manual);
+                Assert.StartsWith("%PDF", File.ReadAllText(manual.Substring(manual.IndexOf(' ') + 1)));
             }
             finally
             {
                 suite.Kill();
-                Directory.Delete(doc, true);
+            }
+        }
+
+        [Fact]
+        public void SubscribeOpensThePageOfTheUILanguageAndTheSuiteStaysOpen()
+        {
+            string opened = Path.Combine(home, "opened.txt");
+            string browser = Script(Path.Combine(home, "browser"), opened);
+            Environment.SetEnvironmentVariable("BROWSER", browser);
+            try
+            {
+                MainSuite suite = Start("en-US");
+                Click(suite, "label2_Click", false);
+                Assert.Equal(browser + " http://www.en.vendor.example/products/signsuite/news/subscribe/", Wait(() => File.Exists(opened) ? File.ReadAllText(opened).Trim() : null));
+                Assert.True(On(() => suite.Visible));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("BROWSER", null);
             }
         }
 

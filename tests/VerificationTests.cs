@@ -246,6 +246,7 @@ namespace Org.Melrotor.MisaTo.Tests
             Assert.Equal(Estado.correcto, d.gradoIntegridad.estado);
             Assert.Equal(Estado.invalido, d.gradoRevocacion.estado);
             Assert.Equal(Lang.getString("Signer certificate is revoked."), d.gradoRevocacion.textShort);
+            Assert.Contains(Lang.getString("Revocation date: "), d.gradoRevocacion.textLong);
             Assert.Equal(Estado.invalido, d.gradoGeneral.estado);
         }
 

@@ -117,7 +117,11 @@ namespace Org.Melrotor.MisaTo.API_verificacion
                     }
                     foreach (DatosVerificacion.ValorCRIC v in new DatosVerificacion.ValorCRIC[] { d.gradoIntegridad, d.gradoCorrespondencia, d.gradoConfianza, d.gradoRevocacion })
                     {
-                        s.Nodes.Add(v.textShort).BackColor = DatosVerificacion.getColor(v.estado);
+                        TreeNode g = s.Nodes.Add(v.textShort);
+                        g.BackColor = DatosVerificacion.getColor(v.estado);
+                        if (!string.IsNullOrEmpty(v.textLong) && v.textLong != v.textShort)
+                            foreach (string line in v.textLong.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+                                g.Nodes.Add(line);
                     }
                     s.Nodes.Add(Lang.getString("Signed file") + ": " + d.nameOfFile);
                     if (d.gradoEpes.hasPolicy)

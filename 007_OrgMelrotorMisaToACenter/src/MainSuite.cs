@@ -443,9 +443,9 @@ namespace Org.Melrotor.MisaTo.ACenter
                 string enFile = Application.StartupPath + Path.DirectorySeparatorChar + "DOC" + Path.DirectorySeparatorChar + "Manual_MisaTo_" + manual_url_version + "_en_signed_by_MELROTOR_SYSTEMS.pdf";
                 // A Spanish UI gets the Spanish manual. Every other language gets the English one.
                 if (Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.Equals("es", StringComparison.InvariantCultureIgnoreCase)) {
-                    Process.Start(esFile);
+                    WinExports.ShellOpen(esFile);
                 } else {
-                    Process.Start(enFile);
+                    WinExports.ShellOpen(enFile);
 				}
             }
 			catch (Exception)
@@ -556,11 +556,11 @@ namespace Org.Melrotor.MisaTo.ACenter
 		{
             if (Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.Equals("es", StringComparison.InvariantCultureIgnoreCase))
             {
-                Process.Start("http://www.vendor.example/products/signsuite/news/subscribe/");
+                WinExports.ShellOpen("http://www.vendor.example/products/signsuite/news/subscribe/");
             }
             else
 			{
-				Process.Start("http://www.en.vendor.example/products/signsuite/news/subscribe/");
+				WinExports.ShellOpen("http://www.en.vendor.example/products/signsuite/news/subscribe/");
 			}
 		}
 

@@ -1,7 +1,7 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
+using Org.Melrotor.MisaTo.MelrotorCrypto;
 
 namespace Org.Melrotor.MisaTo.ACenter
 {
@@ -29,7 +29,7 @@ namespace Org.Melrotor.MisaTo.ACenter
             {
                 try
                 {
-                    Process.Start((string)link.Tag);
+                    WinExports.ShellOpen((string)link.Tag);
                 }
                 catch (Exception)
                 {

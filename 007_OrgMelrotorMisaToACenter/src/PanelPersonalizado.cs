@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
+using Org.Melrotor.MisaTo.MelrotorCrypto;
 
 namespace Org.Melrotor.MisaTo.ACenter
 {
@@ -22,7 +22,7 @@ namespace Org.Melrotor.MisaTo.ACenter
             {
                 try
                 {
-                    Process.Start(url);
+                    WinExports.ShellOpen(url);
                 }
                 catch (Exception)
                 {

@@ -69,7 +69,7 @@ namespace Org.Melrotor.MisaTo.Firma
         {
             // The check is repeated here because the folder may have been removed after the button
             // was enabled.
-            if (Directory.Exists(sc_temp.genericConfig.PathCarpetaSalida)) System.Diagnostics.Process.Start(sc_temp.genericConfig.PathCarpetaSalida);
+            if (Directory.Exists(sc_temp.genericConfig.PathCarpetaSalida)) MelrotorCrypto.WinExports.ShellOpen(sc_temp.genericConfig.PathCarpetaSalida);
         }
         void resetOutputDir_Click(object sender, EventArgs e)
         {

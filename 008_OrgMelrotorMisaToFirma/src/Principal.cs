@@ -35,6 +35,8 @@ namespace Org.Melrotor.MisaTo.Firma
         private static MenuStrip menu;
         private static OperationType mode = OperationType.Signature;
         private static Thread worker;
+        /// <summary>One Sign for every run: its log stays open on one stream.</summary>
+        private static Sign sign = new Sign();
 
         /// <summary>True while files are being signed or time-stamped.</summary>
         public static bool isLocked()
@@ -246,7 +248,6 @@ namespace Org.Melrotor.MisaTo.Firma
                 else
                     form.setStatus(path, st, detail);
             };
-            Sign sign = new Sign();
             sign.SetOperations(pkcs11Control);
             worker = new Thread(delegate()
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -8,7 +9,7 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto
 {
     /// <summary>
     /// Shell look-ups for Utils.OpenFile: the program associated with a file and the default
-    /// extension of a MIME type.
+    /// extension of a MIME type; and opening a URL, document or folder with its handler.
     /// </summary>
     public static class WinExports
     {
@@ -42,6 +43,18 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto
             }
             catch (Exception) { }
             return Path.GetExtension(path) ?? "";
+        }
+    
+        /// <summary>
+        /// Opens a URL, document or folder with the desktop's handler: on Unix through xdg-open
+        /// (Mono's shell execute fails there), elsewhere through the shell.
+        /// </summary>
+        public static void ShellOpen(string target)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", "\"" + target + "\"");
+            else
+                Process.Start(target);
         }
     }
 }

@@ -294,7 +294,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
                                     new Org.BouncyCastle.Math.BigInteger(1, pkey.DQ),
                                     new Org.BouncyCastle.Math.BigInteger(1, pkey.InverseQ));
                                 //Construye un DigestInfo, como hace el objeto RSA en Cryptoapi, y lo encripta con la clave privada captura del certificado
-                                DigestInfo di = new DigestInfo(new AlgorithmIdentifier(d.digestAlg.id), d.getHash());
+                                DigestInfo di = new DigestInfo(new AlgorithmIdentifier(d.digestAlg.id, DerNull.Instance), d.getHash());
 
                                 IBufferedCipher cipherrsa = CipherUtilities.GetCipher("RSA//PKCS1Padding");
                                 cipherrsa.Init(true, np);
@@ -358,7 +358,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
                 {
                     // The token performs raw PKCS#1 signing, so the DigestInfo is built here and
                     // passed encoded.
-                    DigestInfo info = new DigestInfo(new AlgorithmIdentifier(d.digestAlg.id), d.getHash());
+                    DigestInfo info = new DigestInfo(new AlgorithmIdentifier(d.digestAlg.id, DerNull.Instance), d.getHash());
                     if (pkcs11_control != null)
                     {
                         /* result es un Org.Melrotor.MisaTo.PKCS11_proxy.signingOperationResult de otra libreria de So PKCS11 */

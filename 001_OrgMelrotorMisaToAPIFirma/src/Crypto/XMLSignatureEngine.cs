@@ -1145,7 +1145,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
                             new BigInteger(1, p.InverseQ));
 
 
-                            var dInfo = new DigestInfo(new AlgorithmIdentifier(digest.digestAlg.id), digest.getHash());
+                            var dInfo = new DigestInfo(new AlgorithmIdentifier(digest.digestAlg.id, DerNull.Instance), digest.getHash());
 
 
                             // Sign the DigestInfo object
@@ -1234,7 +1234,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
                 {
 
 
-                    DigestInfo di = new DigestInfo(new AlgorithmIdentifier(digest.digestAlg.id), digest.getHash());
+                    DigestInfo di = new DigestInfo(new AlgorithmIdentifier(digest.digestAlg.id, DerNull.Instance), digest.getHash());
 
                     if (pkcs11_control != null)
                     {
