@@ -44,7 +44,7 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto
             catch (Exception) { }
             return Path.GetExtension(path) ?? "";
         }
-    
+
         /// <summary>
         /// Opens a URL, document or folder with the desktop's handler: on Unix through xdg-open
         /// (Mono's shell execute fails there), elsewhere through the shell.
