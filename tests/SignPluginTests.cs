@@ -3,13 +3,10 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using Org.BouncyCastle.Crypto.Parameters;
-using Org.BouncyCastle.Security;
 using Org.Melrotor.MisaTo.API_Firma;
 using Org.Melrotor.MisaTo.API_Firma.Crypto;
 using Org.Melrotor.MisaTo.Firma;
@@ -58,44 +55,16 @@ namespace Org.Melrotor.MisaTo.Tests
         public void Dispose()
         {
             opened.ForEach(f => f.Dispose());
-            X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
-            store.Open(OpenFlags.ReadWrite);
-            foreach (TestPki.Entity e in stored)
-            {
-                store.Remove(e.MS);
-                using (RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(Container(e)))
-                    rsa.PersistKeyInCsp = false;
-            }
-            store.Close();
+            stored.ForEach(TestPki.RemoveFromMyStore);
             Directory.Delete(dir, true);
         }
 
-        /// <summary>Mono's store finds a certificate's key in the container named by the digest of its TBS part.</summary>
-        private static CspParameters Container(TestPki.Entity e)
-        {
-            return new CspParameters { KeyContainerName = BitConverter.ToString(SHA256.Create().ComputeHash(e.Cert.GetTbsCertificate())).Replace("-", "") };
-        }
-
-        /// <summary>
-        /// A new certificate of the test PKI with its key in Mono's My store, put there in process
-        /// as certmgr -importKey does: another test may move XDG_CONFIG_HOME, so a certmgr process
-        /// could write elsewhere than this one reads.
-        /// </summary>
+        /// <summary>A new certificate of the test PKI with its key in Mono's My store.</summary>
         private X509Certificate2 StoreCertificate()
         {
             TestPki.Entity e = TestPki.Issue("signplugin" + Guid.NewGuid().ToString("N").Substring(0, 8), false, TestPki.OcspUrl, TestPki.CrlUrl);
-            X509Certificate2 cert = e.MS;
-            using (RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(Container(e)))
-            {
-                rsa.ImportParameters(DotNetUtilities.ToRSAParameters((RsaPrivateCrtKeyParameters)e.Key));
-                rsa.PersistKeyInCsp = true;
-            }
-            X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
-            store.Open(OpenFlags.ReadWrite);
-            store.Add(cert);
-            store.Close();
             stored.Add(e);
-            return cert;
+            return TestPki.AddToMyStore(e);
         }
 
         /// <summary>

@@ -27,7 +27,7 @@ namespace Org.Melrotor.MisaTo.Tests
 {
     /// <summary>
     /// Signing and time-stamping through Sign.DoSign as the sign plugin calls it: certificates of
-    /// TestPki imported into Mono's store (certmgr), the stand-in TSA, softhsm2 for the token.
+    /// TestPki put into Mono's store, the stand-in TSA, softhsm2 for the token.
     /// </summary>
     [Collection("softhsm2")]
     public class SigningTests : IDisposable
@@ -40,28 +40,8 @@ namespace Org.Melrotor.MisaTo.Tests
         /// <summary>Adds the entity's certificate and key to Mono's My store and reads it back from there.</summary>
         private static X509Certificate2 FromStore(TestPki.Entity e)
         {
-            TestToken.Run("certmgr", "-add -c My \"" + Path.ChangeExtension(e.CertPem, ".cer") + "\"");
-            AppDomain.CurrentDomain.DomainUnload += (s, a) => Remove(e);
-            // Mono now and then reads the store without the key just imported: it is imported again until seen.
-            for (int i = 0; ; i++)
-            {
-                TestToken.Run("certmgr", "-importKey -c -p pass My \"" + TestPki.Pkcs12(e, "pass") + "\"");
-                X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
-                store.Open(OpenFlags.ReadOnly);
-                X509Certificate2 c = store.Certificates.Find(X509FindType.FindByThumbprint, e.MS.Thumbprint, false)[0];
-                store.Close();
-                if (c.PrivateKey != null || i == 4)
-                    return c;
-                Thread.Sleep(200);
-            }
-        }
-
-        private static void Remove(TestPki.Entity e)
-        {
-            X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
-            store.Open(OpenFlags.ReadWrite);
-            store.Remove(e.MS);
-            store.Close();
+            AppDomain.CurrentDomain.DomainUnload += (s, a) => TestPki.RemoveFromMyStore(e);
+            return TestPki.AddToMyStore(e);
         }
 
         public SigningTests()

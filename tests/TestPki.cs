@@ -4,11 +4,13 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Security.Cryptography;
 using System.Threading;
 using Org.BouncyCastle.Asn1.X509;
 using Org.BouncyCastle.Crypto;
 using Org.BouncyCastle.Crypto.Generators;
 using Org.BouncyCastle.Crypto.Operators;
+using Org.BouncyCastle.Crypto.Parameters;
 using Org.BouncyCastle.Math;
 using Org.BouncyCastle.OpenSsl;
 using Org.BouncyCastle.Security;
@@ -91,15 +93,42 @@ namespace Org.Melrotor.MisaTo.Tests
             }
         }
 
-        /// <summary>A PKCS#12 of the entity with its key and chain, in the legacy form Mono imports.</summary>
-        public static string Pkcs12(Entity e, string password)
+        /// <summary>
+        /// Puts the entity's certificate in Mono's My store and its key in the container where that
+        /// store looks for it (named by the digest of the TBS part), in process: Mono keeps the key
+        /// folder of its first use and another test may move XDG_CONFIG_HOME, so a certmgr process
+        /// could write elsewhere than this one reads. Returns the certificate read back, with its key.
+        /// </summary>
+        public static MSCert.X509Certificate2 AddToMyStore(Entity e)
         {
-            string pfx = Path.Combine(Dir, Path.GetFileNameWithoutExtension(e.CertPem) + ".pfx");
-            string chain = Path.Combine(Dir, "chain.pem");
-            File.WriteAllText(chain, File.ReadAllText(Inter.CertPem) + File.ReadAllText(Root.CertPem));
-            Run("openssl", "pkcs12 -export -in \"" + e.CertPem + "\" -inkey \"" + e.KeyPem + "\" -certfile \"" + chain +
-                "\" -out \"" + pfx + "\" -passout pass:" + password + " -certpbe PBE-SHA1-3DES -keypbe PBE-SHA1-3DES -macalg sha1");
-            return pfx;
+            using (RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(Container(e)))
+            {
+                rsa.ImportParameters(DotNetUtilities.ToRSAParameters((RsaPrivateCrtKeyParameters)e.Key));
+                rsa.PersistKeyInCsp = true;
+            }
+            MSCert.X509Store store = new MSCert.X509Store(MSCert.StoreName.My, MSCert.StoreLocation.CurrentUser);
+            store.Open(MSCert.OpenFlags.ReadWrite);
+            store.Add(e.MS);
+            store.Close();
+            store.Open(MSCert.OpenFlags.ReadOnly);
+            MSCert.X509Certificate2 c = store.Certificates.Find(MSCert.X509FindType.FindByThumbprint, e.MS.Thumbprint, false)[0];
+            store.Close();
+            return c;
+        }
+
+        public static void RemoveFromMyStore(Entity e)
+        {
+            MSCert.X509Store store = new MSCert.X509Store(MSCert.StoreName.My, MSCert.StoreLocation.CurrentUser);
+            store.Open(MSCert.OpenFlags.ReadWrite);
+            store.Remove(e.MS);
+            store.Close();
+            using (RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(Container(e)))
+                rsa.PersistKeyInCsp = false;
+        }
+
+        private static CspParameters Container(Entity e)
+        {
+            return new CspParameters { KeyContainerName = BitConverter.ToString(SHA256.Create().ComputeHash(e.Cert.GetTbsCertificate())).Replace("-", "") };
         }
 
         private static Entity Make(string name, string dn, Entity issuer, bool ca, string ocspUrl, string crlUrl)
