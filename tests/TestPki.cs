@@ -135,7 +135,15 @@ namespace Org.Melrotor.MisaTo.Tests
         {
             RsaKeyPairGenerator kpg = new RsaKeyPairGenerator();
             kpg.Init(new KeyGenerationParameters(random, 2048));
-            AsymmetricCipherKeyPair kp = kpg.GenerateKeyPair();
+            // Mono's store hands out a certificate without its key when a private value of the key
+            // is shorter than its full length (about one key in twenty): keys are drawn until none is.
+            AsymmetricCipherKeyPair kp;
+            RsaPrivateCrtKeyParameters k;
+            do
+            {
+                kp = kpg.GenerateKeyPair();
+                k = (RsaPrivateCrtKeyParameters)kp.Private;
+            } while (k.Exponent.BitLength <= 2040 || Array.Exists(new[] { k.P, k.Q, k.DP, k.DQ, k.QInv }, v => v.BitLength <= 1016));
             X509V3CertificateGenerator g = new X509V3CertificateGenerator();
             X509Name subject = new X509Name(dn);
             g.SetSerialNumber(new BigInteger(63, random).Add(BigInteger.One));
