@@ -31,8 +31,6 @@ namespace Org.Melrotor.MisaTo.Tests
         {
             public X509Certificate Cert;
             public AsymmetricKeyParameter Key;
-            /// <summary>PEM of the certificate and of its key, in Dir.</summary>
-            public string CertPem, KeyPem;
             public MSCert.X509Certificate2 MS { get { return new MSCert.X509Certificate2(Cert.GetEncoded()); } }
         }
 
@@ -95,9 +93,9 @@ namespace Org.Melrotor.MisaTo.Tests
 
         /// <summary>
         /// Puts the entity's certificate in Mono's My store and its key in the container where that
-        /// store looks for it (named by the digest of the TBS part), in process: Mono keeps the key
-        /// folder of its first use and another test may move XDG_CONFIG_HOME, so a certmgr process
-        /// could write elsewhere than this one reads. Returns the certificate read back, with its key.
+        /// store looks for it (named by the digest of the TBS part), as certmgr -importKey does.
+        /// Returns the certificate read back, with its key, from the store opened anew: the store
+        /// still open hands back the certificate as added, without it.
         /// </summary>
         public static MSCert.X509Certificate2 AddToMyStore(Entity e)
         {
@@ -106,12 +104,13 @@ namespace Org.Melrotor.MisaTo.Tests
                 rsa.ImportParameters(DotNetUtilities.ToRSAParameters((RsaPrivateCrtKeyParameters)e.Key));
                 rsa.PersistKeyInCsp = true;
             }
+            MSCert.X509Certificate2 cert = e.MS;
             MSCert.X509Store store = new MSCert.X509Store(MSCert.StoreName.My, MSCert.StoreLocation.CurrentUser);
             store.Open(MSCert.OpenFlags.ReadWrite);
-            store.Add(e.MS);
+            store.Add(cert);
             store.Close();
             store.Open(MSCert.OpenFlags.ReadOnly);
-            MSCert.X509Certificate2 c = store.Certificates.Find(MSCert.X509FindType.FindByThumbprint, e.MS.Thumbprint, false)[0];
+            MSCert.X509Certificate2 c = store.Certificates.Find(MSCert.X509FindType.FindByThumbprint, cert.Thumbprint, false)[0];
             store.Close();
             return c;
         }
@@ -164,11 +163,11 @@ namespace Org.Melrotor.MisaTo.Tests
             if (crlUrl != null)
                 g.AddExtension(X509Extensions.CrlDistributionPoints, false, new CrlDistPoint(new[] { new DistributionPoint(
                     new DistributionPointName(new GeneralNames(new GeneralName(GeneralName.UniformResourceIdentifier, crlUrl))), null, null) }));
-            Entity e = new Entity { Key = kp.Private, CertPem = Path.Combine(Dir, name + ".pem"), KeyPem = Path.Combine(Dir, name + ".key") };
+            Entity e = new Entity { Key = kp.Private };
             e.Cert = g.Generate(new Asn1SignatureFactory("SHA256WithRSA", issuer == null ? kp.Private : issuer.Key));
-            File.WriteAllBytes(Path.Combine(Dir, name + ".cer"), e.Cert.GetEncoded());
-            WritePem(e.CertPem, e.Cert);
-            WritePem(e.KeyPem, kp.Private);
+            // PEM of the certificate and of its key, for openssl ocsp.
+            WritePem(Path.Combine(Dir, name + ".pem"), e.Cert);
+            WritePem(Path.Combine(Dir, name + ".key"), kp.Private);
             if (ca)
                 Publish(e, name + ".crl", new BigInteger[0]);
             return e;
@@ -269,17 +268,6 @@ namespace Org.Melrotor.MisaTo.Tests
         {
             using (StreamWriter w = new StreamWriter(path))
                 new PemWriter(w).WriteObject(o);
-        }
-
-        private static void Run(string file, string args)
-        {
-            using (Process p = Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardError = true, WorkingDirectory = Dir }))
-            {
-                string err = p.StandardError.ReadToEnd();
-                p.WaitForExit();
-                if (p.ExitCode != 0)
-                    throw new Exception(file + " " + args + ": " + err);
-            }
         }
     }
 }
