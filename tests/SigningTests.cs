@@ -226,13 +226,17 @@ namespace Org.Melrotor.MisaTo.Tests
         {
             string xml = Write("invoice.xml", Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"UTF-8\"?>" +
                 "<fe:Facturae xmlns:fe=\"http://www.facturae.es/Facturae/2014/v3.2.1/Facturae\"><FileHeader><SchemaVersion>3.2.1</SchemaVersion></FileHeader></fe:Facturae>"));
-            string[] outs = Sign(Config(new CertWithKey(good)), xml);
+            SignConfig sc = Config(new CertWithKey(good));
+            sc.genericConfig.enableLogFirma = true;
+            string[] outs = Sign(sc, xml);
             Assert.Equal("invoice_signed.xsig", Path.GetFileName(Assert.Single(outs)));
             XmlDocument doc = new XmlDocument { PreserveWhitespace = true };
             doc.Load(outs[0]);
             SignedXml signed = new SignedXml(doc);
             signed.LoadXml((XmlElement)doc.GetElementsByTagName("Signature", SignedXml.XmlDsigNamespaceUrl)[0]);
             Assert.True(signed.CheckSignature(good, true));
+            Reference content = signed.SignedInfo.References.Cast<Reference>().Single(r => !r.Uri.StartsWith("#"));
+            Assert.Contains("\"" + Utils.ToHex(content.DigestValue) + "\"", File.ReadAllLines(Path.Combine(dir, "log.csv")).Last());
         }
 
         [Fact]

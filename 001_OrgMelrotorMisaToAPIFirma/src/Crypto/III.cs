@@ -116,7 +116,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
             try
             {
                 X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
-                store.Open(OpenFlags.OpenExistingOnly);
+                store.Open(OpenFlags.ReadOnly);
                 X509Certificate2Collection col = new X509Certificate2Collection();
                 col.AddRange(store.Certificates);
                 store.Close();
@@ -223,7 +223,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
             // obtenemos los del microsoft, si los hubiere todos (cuantos me hubiese ahorrado con este arbol de pkcs#11!!)
 
             X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
-            store.Open(OpenFlags.OpenExistingOnly);
+            store.Open(OpenFlags.ReadOnly);
             X509Certificate2Collection col = store.Certificates;
             // Colección de MS
             X509Certificate2Collection colFiltrada = null;

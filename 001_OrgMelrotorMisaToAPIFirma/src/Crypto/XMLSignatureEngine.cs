@@ -876,6 +876,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
 
             byte[] content = getHashNodeContent(format, doc, mgr, nodeRef);
             valorHashReferenciax.Value = Convert.ToBase64String(content);
+            lastHashCrypted = Utils.ToHex(content);
             
 
 
