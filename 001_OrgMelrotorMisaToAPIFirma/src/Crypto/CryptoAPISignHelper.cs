@@ -271,9 +271,10 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
                 bSuccess = CryptoAPI.CryptDestroyKey(phCryptKey);
 
                 bSuccess = false;
-                bSuccess = CryptoAPI.CryptReleaseContext(
-                    hProv,
-                    0);
+                if (pfCallerFreeProv)
+                    bSuccess = CryptoAPI.CryptReleaseContext(
+                        hProv,
+                        0);
 
                 X509CertificateParser x509Par = new X509CertificateParser();
 
