@@ -358,7 +358,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
             XmlNode nodeStartPointer = getStartPointer(format, doc, mgr);
             if (nodeStartPointer == null)
             {
-                return;
+                throw new Exception("Imposible obtener los datos a firmar del documento XML");
             }
 
 
@@ -366,7 +366,6 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
             XMLOutputTransform nodeContentFormat = new XMLOutputTransform(nodeStartPointer.SelectNodes(XMLUtilities.CompletePath(".")));
             bool isEnveloped = format.Enveloped;
 
-            string idreference = getUnique("Reference-ID-");
 
 
 
@@ -544,7 +543,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
 
             certDigest = doc.CreateElement("etsi", "DataObjectFormat", ETSI_URI);
             attr = doc.CreateAttribute("ObjectReference");
-            attr.Value = "#" + idreference;
+            attr.Value = "#" + idHashContent;
             certDigest.Attributes.Append(attr);
 
 
@@ -948,6 +947,14 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
                     {
                         certDigest.AppendChild(doc.CreateTextNode(Convert.ToBase64String(tsr.TimeStampToken.GetEncoded())));
                     }
+                    else
+                    {
+                        // Like the CMS engine, a failed timestamp only aborts the signature when
+                        // cancelIfBadTimeStamp is set; otherwise it is kept without one.
+                        if (sign.timeStampConfig.cancelIfBadTimeStamp)
+                            throw new Exception(resultTST.info);
+                        useUnsigned = false;
+                    }
 
 
                     node.AppendChild(certDigest);
@@ -961,7 +968,8 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
 
 
 
-                nodeQualifyingProperties.AppendChild(nodeUnsigned);
+                if (useUnsigned)
+                    nodeQualifyingProperties.AppendChild(nodeUnsigned);
 
             }
 
