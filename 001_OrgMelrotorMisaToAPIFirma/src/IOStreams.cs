@@ -83,12 +83,12 @@ namespace Org.Melrotor.MisaTo.API_Firma
 		/// <param name="filename">file name for this entry</param>
 		public void Add(string name, Stream toWriteIn, string filename)
 		{
-			// Unlike the path overload, a duplicate name only closes the existing stream and the
-			// new stream is not stored.
+			// As with the path overload, a duplicate name closes the existing stream and the
+			// new stream replaces the entry.
 			if (iStreams.ContainsKey(name))
 			{
 				ForceClose(name);
-				return;
+				iStreams.Remove(name);
 			}
 
 			InternalStream stream = new InternalStream();
