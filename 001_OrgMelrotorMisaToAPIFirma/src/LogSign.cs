@@ -141,6 +141,11 @@ namespace Org.Melrotor.MisaTo.API_Firma
                 // opened it yet.
                 if (LogSign.logFile == null || (!this.logIsOpened))
                 {
+                    if (LogSign.logFile != null)
+                    {
+                        LogSign.logFile.Close();
+                        LogSign.logFile = null;
+                    }
                     if (!System.IO.Directory.Exists(System.IO.Directory.GetParent(getPath()).ToString()))
                         CryptoUtils.createRecursiveFolder(System.IO.Directory.GetParent(getPath()).ToString());
 
