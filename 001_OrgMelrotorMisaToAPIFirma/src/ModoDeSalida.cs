@@ -319,6 +319,7 @@ namespace Org.Melrotor.MisaTo.API_Firma
 			{
 				_expression = _expression,
 				_iModeExpression = _iModeExpression,
+				changeExtensionXML2XSIG = changeExtensionXML2XSIG,
 				dateSign = dateSign,
 				dateTrans = dateTrans,
 				idSign = idSign,
