@@ -89,7 +89,19 @@ namespace Org.Melrotor.MisaTo.API_Firma
 
 		public override long Seek(long offset, SeekOrigin origin)
 		{
-			throw new NotSupportedException();
+			switch (origin)
+			{
+				case SeekOrigin.Begin:
+					Position = offset;
+					break;
+				case SeekOrigin.Current:
+					Position = internalPosition + offset;
+					break;
+				default:
+					Position = Length + offset;
+					break;
+			}
+			return internalPosition;
 		}
 
 		public override void SetLength(long value)
@@ -105,7 +117,7 @@ namespace Org.Melrotor.MisaTo.API_Firma
 
 		void EnsurePosition()
 		{
-			if (originalStream.Position != internalPosition)
+			if (bufferStream.Position != Math.Max(0, internalPosition - originalSize))
 			{
 				if (internalPosition < originalSize)
 					bufferStream.Seek(0, SeekOrigin.Begin);
@@ -138,12 +150,16 @@ namespace Org.Melrotor.MisaTo.API_Firma
 					// Writes that stay entirely inside the original length only advance the
 					// position.
 					internalPosition += count;
+					if (internalPosition > internalLen)
+						internalLen = internalPosition;
 					return;
 				}
 			}
 
 			bufferStream.Write(toWrite, offset, count);
 			internalPosition += count;
+			if (internalPosition > internalLen)
+				internalLen = internalPosition;
 		}
 
 		/// <summary>
@@ -173,6 +189,7 @@ namespace Org.Melrotor.MisaTo.API_Firma
 				}
 				bufferStream.Close();
 				bufferStream.Dispose();
+				bufferStream = null;
 			}
 			// The wrapped stream is closed here too, so it is owned by this object.
 			originalStream.Close();
