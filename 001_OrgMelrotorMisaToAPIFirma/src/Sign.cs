@@ -219,7 +219,7 @@ namespace Org.Melrotor.MisaTo.API_Firma
                     //Verificar la firma
                     if (!XMLSignatureFormat.Verify(p))
                     {
-                        return false;
+                        xml = false;
                     }
 				}
 				exit:
