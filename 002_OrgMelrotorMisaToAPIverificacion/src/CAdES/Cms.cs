@@ -460,6 +460,7 @@ namespace Org.Melrotor.MisaTo.API_verificacion.CAdES
 
             foreach (CmsSigner signer in signers)
             {
+                if (signer.match.dataDigest == null) continue;
                 dg.addDigest(signer, signer.match.dataDigest.digestAlg);
             }
 
@@ -548,6 +549,7 @@ namespace Org.Melrotor.MisaTo.API_verificacion.CAdES
 
                     foreach (CmsSigner signer in this.signers)
                     {
+                        if (signer.match.dataDigest == null) continue;
                         fdr.addDigest(signer.match.dataDigest, signer);
                     }
 
@@ -565,6 +567,7 @@ namespace Org.Melrotor.MisaTo.API_verificacion.CAdES
             bool atleastone = false;
             foreach (CmsSigner signer in signers)
             {
+                if (signer.match.dataDigest == null) continue;
                 var value = signer.match.dataDigest.compare(dg[signer]);
 
                 signer.match.matchData = value;
@@ -636,6 +639,7 @@ namespace Org.Melrotor.MisaTo.API_verificacion.CAdES
                     DigestsGroup<CmsSigner> dg = new DigestsGroup<CmsSigner>();
                     foreach (CmsSigner signer in this.signers)
                     {
+                        if (signer.match.dataDigest == null) continue;
                         dg.addDigest(signer, signer.match.dataDigest.digestAlg);
                     }
 
@@ -645,6 +649,11 @@ namespace Org.Melrotor.MisaTo.API_verificacion.CAdES
 
                     foreach (CmsSigner signer in this.signers)
                     {
+                        if (signer.match.dataDigest == null)
+                        {
+                            globalMatch = false;
+                            continue;
+                        }
                         var value = signer.match.dataDigest.compare(dg[signer]);
 
                         signer.match.matchData = value;
