@@ -849,7 +849,8 @@ namespace Org.Melrotor.MisaTo.API_verificacion.Common
                     valuetmp.textLong = Lang.getString("Signature with problems.");
                     valuetmp.textShort = valuetmp.textLong;
                 }
-                else if (gradoRevocacion.estado == Estado.incierto && gradoCorrespondencia.estado == Estado.correcto &&
+                else if (gradoRevocacion.estado == Estado.incierto &&
+                         (gradoCorrespondencia.estado == Estado.correcto || gradoCorrespondencia.estado == Estado.mediovalido) &&
                          gradoIntegridad.estado == Estado.correcto && gradoConfianza.estado == Estado.correcto)
                 {
                     valuetmp.estado = Estado.mediovalido;
