@@ -35,13 +35,13 @@ namespace Org.Melrotor.MisaTo.API_verificacion.Common
         }
 
         /// <summary>
-        /// The given digest is stored for the reference as it is. It joins the update list only
-        /// when a digest for the same algorithm already exists.
+        /// The given digest is stored for the reference as it is. It joins the update list unless
+        /// that same digest is already in it.
         /// </summary>
         public void addDigest(DigestLinkType reference, BaseDigest digest)
         {
             BaseDigest d = getDigest(digest.digestAlg);
-            if (d != null)
+            if (d == null || !listDigests.Contains(digest))
             {
                 listDigests.Add(digest);
             }
