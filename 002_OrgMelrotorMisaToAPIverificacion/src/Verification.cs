@@ -245,7 +245,7 @@ namespace Org.Melrotor.MisaTo.API_verificacion
                     filesDic.Add(temp.filePath, temp);
                 }
             }
-            if (filesDic.ContainsKey(pathFile))
+            if ((pathFile != null) && filesDic.ContainsKey(pathFile))
             {
                 filesDic[pathFile].processAsFile = true;
             }
@@ -326,7 +326,7 @@ namespace Org.Melrotor.MisaTo.API_verificacion
             // Nothing happens when pathFile is not among the inputs.
             foreach(FileData2 fd in files)
             {
-                if ((fd.filePath != pathFile) && filesDic.ContainsKey(pathFile))
+                if ((fd.filePath != pathFile) && (pathFile != null) && filesDic.ContainsKey(pathFile))
                 {
                     filesDic[pathFile].AddLinkedFData(fd);
                 }
