@@ -597,7 +597,7 @@ namespace MisaTo
 						t.Add ("Signer certificate is self-signed and does not depend on a trusted certificate autority.", "Il certificato del firmatario è autofirmato.");
 						t.Add ("Signer certificate is time invalid and has an unknown status when the signature was created.", "Il certificato del firmatario è fuori del suo periodo di validità e lo stato è sconosciuto al momento della firma.");
 						t.Add ("Signer certificate was revoked when the signature was created.", "Il certificato è stato revocato al momento della firma.");
-						t.Add ("Signer certificate was time invalid when the signature was created.", "Il certificato del firmatario era scaduto o era valido al momento della firma.");
+						t.Add ("Signer certificate was time invalid when the signature was created.", "Il certificato del firmatario non era nel suo periodo di validità al momento della firma.");
 						t.Add ("Signer certificate wasn't revoked when the signature was created..", "Il certificato era valido al momento della firma");
 						t.Add ("Signer computer", "Computer di firmatario");
 						t.Add ("Signer has included a creation time for the signature, from its own computer clock.", "Il firmatario ha detto che la data di completamento della firma l'orologio sul tuo computer.");
