@@ -196,7 +196,7 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto.Revocation
             }
             // The computed flags are cleared first so that repeated calls with a different refTime
             // do not keep stale results.
-            validity.delete(_CertValidity.CERT_NOT_YET_VALID | _CertValidity.CERT_EXPIRED | _CertValidity.CERT_PURPOSE_INVALID);
+            validity.delete(_CertValidity.OK | _CertValidity.CERT_NOT_YET_VALID | _CertValidity.CERT_EXPIRED | _CertValidity.CERT_PURPOSE_INVALID);
             // Times are compared in UTC. A certificate exactly at NotAfter or NotBefore still
             // counts as inside its validity period.
             if (refTime.ToUniversalTime().CompareTo(certificate.NotAfter.ToUniversalTime()) > 0)
