@@ -187,6 +187,7 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto.Revocation
             {
                 ri.addExtraInfo("No DN for search");
                 ri.serverInfo = ServerRevocationInformation.incomplete_rev_information;
+                con.Dispose();
                 return;
             }
 
@@ -226,6 +227,7 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto.Revocation
             {
                 ri.addExtraInfo(e.Message);
                 ri.serverInfo = ServerRevocationInformation.bad_url_server;
+                con.Dispose();
                 return;
             }
 
@@ -243,10 +245,10 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto.Revocation
                     {
                         DirectoryAttribute dirattr = (DirectoryAttribute)hsah.Value;
 
-                        binaryResp = (byte[])dirattr[0];
-
                         try
                         {                           
+                            binaryResp = (byte[])dirattr[0];
+
                             X509CrlParser ocspr = new Org.BouncyCastle.X509.X509CrlParser();
 
                             crl = ocspr.ReadCrl(binaryResp);
@@ -272,6 +274,10 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto.Revocation
                 ri.addExtraInfo("Error in LDAP consult: " + ex.Message);
                 ri.serverInfo = ServerRevocationInformation.invalid_data;
                 return;
+            }
+            finally
+            {
+                con.Dispose();
             }
         }
 
