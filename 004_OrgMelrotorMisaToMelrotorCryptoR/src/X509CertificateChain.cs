@@ -77,19 +77,19 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto.Revocation
         /// <summary>
         /// Walks from child to issuer until a self-signed certificate is reached or no parent is
         /// found. It returns true only when no status was added. A loop of certificates with no
-        /// self-signed end would never end.
+        /// self-signed end stops at the first certificate already in the chain.
         /// </summary>
         public bool Build(X509Certificate certificate)
         {
             chain.Clear();
             X509Certificate current = certificate;
             buildAllCertificates();
-            while (current != null && !IsSelfSigned(current))
+            while (current != null && !IsSelfSigned(current) && !chain.Contains(current))
             {
                 chain.Add(current);
                 current = FindCertificateParent(current);
             }
-            if (current != null) { chain.Add(current); }
+            if (current != null && !chain.Contains(current)) { chain.Add(current); }
             // This clears any NotSignatureValid entries that IsParent added during the walk, so a
             // rejected candidate parent does not fail the chain on its own.
             ChainStatus.Clear();
@@ -137,7 +137,7 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto.Revocation
         /// Checks the basic constraints of every certificate above the leaf, leaving out a
         /// self-signed root. Each one must be a CA, and its path length limit must allow the CA
         /// certificates below it. For example, with 4 certificates and a root, stop is 2, so the
-        /// certificate at index 1 needs a pathLen of at least 1.
+        /// certificate at index 2 needs a pathLen of at least 1.
         /// </summary>
         private bool VerifyCAFlags(bool rootFound)
         {
@@ -162,7 +162,7 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto.Revocation
                                 if (!bc.IsCA()) { return false; }
                                 if (bc.PathLenConstraint != null)
                                 {
-                                    if (bc.PathLenConstraint.CompareTo(new Org.BouncyCastle.Math.BigInteger((stop - i).ToString())) < 0) { return false; }
+                                    if (bc.PathLenConstraint.CompareTo(new Org.BouncyCastle.Math.BigInteger((i - 1).ToString())) < 0) { return false; }
                                 }
                             }
                         }
