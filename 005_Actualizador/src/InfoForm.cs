@@ -174,7 +174,7 @@ namespace Actualizador
 
                         if (file.Contains("name"))
                         {
-                            InfoForm.name[i] = file["name"].ToString();
+                            InfoForm.name[i] = System.IO.Path.GetFileName(file["name"].ToString());
                         }
                         else
                         {
