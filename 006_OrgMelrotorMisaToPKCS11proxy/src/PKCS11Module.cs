@@ -234,7 +234,7 @@ namespace Org.Melrotor.MisaTo.PKCS11_proxy
 			// Slots are re-read first, so a card removed or swapped since the PIN was entered
 			// drops its cached PIN here.
 			RefToken newToken = getActualToken(token);
-			if (!token.Compare(newToken))
+			if (newToken == null || !token.Compare(newToken))
 			{
 				PinCache.Remove(token);
 				return false;
@@ -538,6 +538,7 @@ namespace Org.Melrotor.MisaTo.PKCS11_proxy
 				if (privateKey == null)
 				{
 					ret.result = signingOperationResult.enumResult.Error;
+					TryCloseSession(session);
 					return ret;
 				}
 				session.SignInit(new Mechanism(CKM.RSA_PKCS), privateKey);
