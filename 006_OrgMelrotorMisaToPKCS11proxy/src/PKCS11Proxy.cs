@@ -131,14 +131,14 @@ namespace Org.Melrotor.MisaTo.PKCS11_proxy
         }
 
         /// <summary>
-        /// The module's answer is discarded, so this always returns false. An unknown idModule
-        /// throws KeyNotFoundException, which is logged.
+        /// Returns the module's answer. An unknown idModule throws KeyNotFoundException, which is
+        /// logged, and false is returned.
         /// </summary>
         public bool isPinActive(PKCS11Module.RefToken token)
         {
             try
             {
-                modules[token.idModule].isPinActive(token);
+                return modules[token.idModule].isPinActive(token);
             }
             catch (Exception ex)
             {
