@@ -559,6 +559,7 @@ namespace Org.Melrotor.MisaTo.PKCS11_proxy {
                 // The counter is static and not synchronized, so numbers are unique per process
                 // only while helpers are created on one thread.
                 this._npin = globalPin++;
+                pinHelpers[this._npin] = this;
             }
 
             // Blocking
