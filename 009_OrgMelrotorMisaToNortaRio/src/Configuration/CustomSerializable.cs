@@ -205,11 +205,11 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto.Configuration
                 node = doc.CreateElement("list");
                 IList list = (IList)o;
                 // Items that cannot be serialized still give an empty <item>, which keeps the
-                // position in the list. A null item throws inside Serialize.
+                // position in the list. A null item gives one too.
                 foreach (object oo in list)
                 {
                     XmlNode itemNode = doc.CreateElement("item");
-                    object objInList = Serialize(oo, doc);
+                    object objInList = (oo == null) ? null : Serialize(oo, doc);
                     if (objInList is string)
                     {
                         itemNode.InnerText = (string)objInList;
@@ -230,8 +230,8 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto.Configuration
                 {
                     XmlNode itemNode = doc.CreateElement("item");
                     // The key is serialized without a document, so only text-valued keys work. An
-                    // enum key throws in Serialize before the check below runs.
-                    Object keyObj = Serialize(e.Key);
+                    // enum key is written as its underlying number instead.
+                    Object keyObj = (e.Key is Enum) ? Convert.ToString(Convert.ChangeType(e.Key, Enum.GetUnderlyingType(e.Key.GetType())), CultureInfo.InvariantCulture) : Serialize(e.Key);
                     // Entries whose key does not turn into text are dropped silently.
                     if(keyObj == null || !(keyObj is string)) {
                         // keyObj must be a string.
@@ -489,7 +489,7 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto.Configuration
                             {
                                 continue;
                             }
-                            Object key = UnserializeAs(keyAttribute.Value, templateTypes[0]);
+                            Object key = templateTypes[0].IsEnum ? ParseEnumKey(keyAttribute.Value, templateTypes[0]) : UnserializeAs(keyAttribute.Value, templateTypes[0]);
                             if (key == null)
                             {
                                 continue;
@@ -703,7 +703,7 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto.Configuration
                 }
             }
             // Enums were handled above because staticTypes does not contain them.
-            if (staticTypes.Contains(type))
+            if (staticTypes.Contains(type) || type.Equals(typeof(Boolean)))
             {
                 return UnserializeAs(itemNode.InnerText, type);
             }
@@ -741,6 +741,18 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto.Configuration
                     return null;
                 }
                 return Unserialize(node, type, list);
+            }
+        }
+
+        static private object ParseEnumKey(string value, Type type)
+        {
+            try
+            {
+                return Enum.Parse(type, value);
+            }
+            catch
+            {
+                return null;
             }
         }
 
