@@ -212,11 +212,14 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto
             if (doNotify)
             {
                 doNotify = false;
+                Delegate pendingCallback = callback_delegate;
+                bool release = releaseLock;
+                releaseLock = false;
                 try
                 {
-                    if (callback_delegate != null)
+                    if (pendingCallback != null)
                     {
-                        callback_delegate.DynamicInvoke();
+                        pendingCallback.DynamicInvoke();
                     }
                 }
                 catch(Exception exc)
@@ -226,9 +229,8 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto
                     MessageBox.Show("Error en hebra " + exc.StackTrace);
                 }
 
-                if (releaseLock)
+                if (release)
                 {
-                    releaseLock = false;
                     mylock.Release();
                 }
             }
