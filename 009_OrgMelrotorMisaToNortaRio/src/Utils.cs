@@ -66,9 +66,9 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto
             if (!Utils.isEmpty(ext))
             {
                 res = DialogResult.No;
-                // Only an ".exe" default extension for the MIME type asks for confirmation; any
-                // other associated type opens without a prompt.
-                if (WinExports.GetDefaultExtension(fullMime, fileSignedPath).Equals(".exe"))
+                // A default extension for the MIME type that Windows can run (programs, scripts,
+                // batch files) asks for confirmation; any other associated type opens without a prompt.
+                if (isRunnableExtension(WinExports.GetDefaultExtension(fullMime, fileSignedPath)))
                 {
                     res = MessageBox.Show(lang.getString("Data embedded in the signature has an executable format. You should only open it if you know and trust the source.Do you want to continue?"), lang.getString("Warning"), MessageBoxButtons.YesNo);
                 }
@@ -96,6 +96,22 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto
                 }
             }
 
+        }
+
+        /// <summary>
+        /// True when the extension is one that Windows runs rather than opens as a document.
+        /// </summary>
+        private static bool isRunnableExtension(string ext)
+        {
+            if (isEmpty(ext))
+                return false;
+            string list = Environment.GetEnvironmentVariable("PATHEXT") + ";.EXE;.COM;.BAT;.CMD;.VBS;.VBE;.JS;.JSE;.WSF;.WSH;.MSC;.SCR;.PIF;.HTA;.MSI;.PS1;.CPL;.REG;.LNK";
+            foreach (string e in list.Split(';'))
+            {
+                if (e.Trim().Equals(ext.Trim(), StringComparison.OrdinalIgnoreCase))
+                    return true;
+            }
+            return false;
         }
 
         /// <summary>
