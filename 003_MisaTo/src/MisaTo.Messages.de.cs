@@ -627,7 +627,7 @@ Abmessungen sind Näherungswerte und wird in Prozent auf der Seite des signierte
                         Table[@"Signer certificate is self-signed and does not depend on a trusted certificate autority."] = @"Der Unterzeichner ist selbst signiertes Zertifikat.";
                         Table[@"Signer certificate is time invalid and has an unknown status when the signature was created."] = @"Der Unterzeichner-Zertifikat ist aus ihrer Gültigkeitsdauer und Status zum Zeitpunkt die Signatur nicht bekannt.";
                         Table[@"Signer certificate was revoked when the signature was created."] = @"Das Zertifikat wurde zum Zeitpunkt die Signatur widerrufen.";
-                        Table[@"Signer certificate was time invalid when the signature was created."] = @"Der Unterzeichner Zertifikat abgelaufen oder wurde zum Zeitpunkt die Signatur gültig.";
+                        Table[@"Signer certificate was time invalid when the signature was created."] = @"Das Zertifikat des Unterzeichners war zum Zeitpunkt der Signatur abgelaufen oder ungültig.";
                         Table[@"Signer certificate wasn't revoked when the signature was created.."] = @"Das Zertifikat war zum Zeitpunkt die Signatur gültig.";
                         Table[@"Signer computer"] = @"Signers Computer";
                         Table[@"Signer has included a creation time for the signature, from its own computer clock."] = @"Der Unterzeichnete hat die Fertigstellung Datum der Unterzeichnung durch die Uhr auf Ihrem Computer angezeigt.";

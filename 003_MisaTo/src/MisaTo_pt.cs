@@ -632,7 +632,7 @@ namespace MisaTo {
                         table.Add((object)"Signer certificate is self-signed and does not depend on a trusted certificate autority.", (object)"O certificado de assinante é auto-assinado.");
                         table.Add((object)"Signer certificate is time invalid and has an unknown status when the signature was created.", (object)"O certificado de assinante estiver fora de seu prazo de validade eo estado é desconhecido no momento da assinatura.");
                         table.Add((object)"Signer certificate was revoked when the signature was created.", (object)"O certificado assinante foi revogado no momento da assinatura.");
-                        table.Add((object)"Signer certificate was time invalid when the signature was created.", (object)"O certificado de assinante tinha expirado ou era válido no momento da assinatura.");
+                        table.Add((object)"Signer certificate was time invalid when the signature was created.", (object)"O certificado de assinante tinha expirado ou não era válido no momento da assinatura.");
                         table.Add((object)"Signer certificate wasn't revoked when the signature was created..", (object)"O certificado assinante era válido no momento da assinatura.");
                         table.Add((object)"Signer computer", (object)"Computador do assinante");
                         table.Add((object)"Signer has included a creation time for the signature, from its own computer clock.", (object)"Assinante tiver incluído um tempo de criação de assinatura, a partir do seu próprio computador.");
