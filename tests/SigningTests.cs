@@ -221,11 +221,18 @@ namespace Org.Melrotor.MisaTo.Tests
             OneSignature(outs[0], "secret");
         }
     
+        private const string Etsi = "http://uri.etsi.org/01903/v1.3.2#";
+
+        private string EInvoice()
+        {
+            return Write("invoice.xml", Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"UTF-8\"?>" +
+                "<fe:Facturae xmlns:fe=\"http://www.facturae.es/Facturae/2014/v3.2.1/Facturae\"><FileHeader><SchemaVersion>3.2.1</SchemaVersion></FileHeader></fe:Facturae>"));
+        }
+
         [Fact]
         public void EInvoiceBecomesXsigWhoseSignatureAndReferencesVerify()
         {
-            string xml = Write("invoice.xml", Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"UTF-8\"?>" +
-                "<fe:Facturae xmlns:fe=\"http://www.facturae.es/Facturae/2014/v3.2.1/Facturae\"><FileHeader><SchemaVersion>3.2.1</SchemaVersion></FileHeader></fe:Facturae>"));
+            string xml = EInvoice();
             SignConfig sc = Config(new CertWithKey(good));
             sc.genericConfig.enableLogFirma = true;
             string[] outs = Sign(sc, xml);
@@ -237,6 +244,26 @@ namespace Org.Melrotor.MisaTo.Tests
             Assert.True(signed.CheckSignature(good, true));
             Reference content = signed.SignedInfo.References.Cast<Reference>().Single(r => !r.Uri.StartsWith("#"));
             Assert.Contains("\"" + Utils.ToHex(content.DigestValue) + "\"", File.ReadAllLines(Path.Combine(dir, "log.csv")).Last());
+            Assert.Equal("#" + content.Id, ((XmlElement)doc.GetElementsByTagName("DataObjectFormat", Etsi)[0]).GetAttribute("ObjectReference"));
+        }
+
+        [Theory, InlineData(true), InlineData(false)]
+        public void EInvoiceWhoseTimeStampFailsIsCancelledOrKeptWithoutOne(bool cancel)
+        {
+            SignConfig sc = Config(new CertWithKey(good));
+            sc.timeStampConfig.useTS = true;
+            sc.timeStampConfig.cancelIfBadTimeStamp = cancel;
+            sc.timeStampConfig.server = new TSAServerData("Down", "http://127.0.0.1:" + LocalPorts.Free() + "/", "", "", false, false, true, null, "SHA256");
+            string[] outs = Sign(sc, EInvoice());
+            Assert.Equal(cancel ? "ERROR" : "FINISHED", statuses.Last().Split(':')[0]);
+            if (cancel)
+            {
+                Assert.Empty(outs);
+                return;
+            }
+            XmlDocument doc = new XmlDocument();
+            doc.Load(Assert.Single(outs));
+            Assert.Empty(doc.GetElementsByTagName("UnsignedProperties", Etsi));
         }
 
         [Fact]

@@ -36,7 +36,6 @@ namespace Org.Melrotor.MisaTo.Tests
         static readonly AsymmetricCipherKeyPair tsaKeys = tsaKeyPair();
         static readonly X509Certificate tsa = tsaCert();
         static readonly TestPki.Entity good = TestPki.Good;
-        static readonly X509Certificate[] chain = { TestPki.Good.Cert, TestPki.Inter.Cert, TestPki.Root.Cert };
         readonly string dir = Path.Combine(Path.GetTempPath(), "verify-" + Guid.NewGuid().ToString("N"));
         readonly string doc;
 
@@ -78,14 +77,15 @@ namespace Org.Melrotor.MisaTo.Tests
             return g.Generate(new Asn1SignatureFactory("SHA256WithRSA", TestPki.Inter.Key));
         }
 
-        static byte[] cms(byte[] data, bool attach, TestPki.Entity signer = null)
+        static byte[] cms(byte[] data, bool attach, TestPki.Entity signer = null, bool withCertificates = true)
         {
             signer = signer ?? good;
             CmsSignedDataGenerator gen = new CmsSignedDataGenerator();
             Asn1EncodableVector v = new Asn1EncodableVector();
             v.Add(new Attribute(PkcsObjectIdentifiers.IdAASigningCertificateV2, new DerSet(new SigningCertificateV2(new EssCertIDv2(DigestUtilities.CalculateDigest("SHA256", signer.Cert.GetEncoded()))))));
             gen.AddSigner(signer.Key, signer.Cert, CmsSignedGenerator.DigestSha256, new AttributeTable(v), null);
-            gen.AddCertificates(CollectionUtilities.CreateStore(new List<X509Certificate> { signer.Cert, TestPki.Inter.Cert }));
+            if (withCertificates)
+                gen.AddCertificates(CollectionUtilities.CreateStore(new List<X509Certificate> { signer.Cert, TestPki.Inter.Cert }));
             return gen.Generate(new CmsProcessableByteArray(data), attach).GetEncoded();
         }
 
@@ -130,11 +130,12 @@ namespace Org.Melrotor.MisaTo.Tests
             Assert.Equal(Estado.invalido, d.gradoGeneral.estado);
         }
 
-        static byte[] pdf(byte[] input, string field)
+        static byte[] pdf(byte[] input, string field, TestPki.Entity signer = null)
         {
+            signer = signer ?? good;
             MemoryStream o = new MemoryStream();
             PdfStamper st = PdfStamper.CreateSignature(new PdfReader(input), o, '\0', null, true);
-            st.SignatureAppearance.SetCrypto(good.Key, chain, null, PdfSignatureAppearance.VerisignSigned);
+            st.SignatureAppearance.SetCrypto(signer.Key, new[] { signer.Cert, TestPki.Inter.Cert, TestPki.Root.Cert }, null, PdfSignatureAppearance.VerisignSigned);
             st.SignatureAppearance.SetVisibleSignature(new iTextSharp.text.Rectangle(50, 50, 200, 100), 1, field);
             st.Close();
             return o.ToArray();
@@ -187,18 +188,23 @@ namespace Org.Melrotor.MisaTo.Tests
             return new TimeStampResponseGenerator(tg, TspAlgorithms.Allowed).Generate(req, BigInteger.Two, DateTime.UtcNow).GetEncoded();
         }
 
-        [Fact]
-        public void EachSignatureFormatIsReportedWithItsFormatAndTime()
+        static byte[] plainPdf()
         {
-            string p7b = Path.Combine(dir, "attached.p7b"), pdfPath = Path.Combine(dir, "twice.pdf"), xsig = Path.Combine(dir, "invoice.xsig"), ts = doc + ".tsr";
-            File.WriteAllBytes(p7b, stamped(cms(File.ReadAllBytes(doc), true)));
             MemoryStream m = new MemoryStream();
             Document d = new Document();
             PdfWriter.GetInstance(d, m);
             d.Open();
             d.Add(new Paragraph("Signed twice"));
             d.Close();
-            File.WriteAllBytes(pdfPath, pdf(pdf(m.ToArray(), "First"), "Second"));
+            return m.ToArray();
+        }
+
+        [Fact]
+        public void EachSignatureFormatIsReportedWithItsFormatAndTime()
+        {
+            string p7b = Path.Combine(dir, "attached.p7b"), pdfPath = Path.Combine(dir, "twice.pdf"), xsig = Path.Combine(dir, "invoice.xsig"), ts = doc + ".tsr";
+            File.WriteAllBytes(p7b, stamped(cms(File.ReadAllBytes(doc), true)));
+            File.WriteAllBytes(pdfPath, pdf(pdf(plainPdf(), "First"), "Second"));
             xades(xsig);
             File.WriteAllBytes(ts, tsr(File.ReadAllBytes(doc)));
             Verification v = new Verification();
@@ -248,6 +254,28 @@ namespace Org.Melrotor.MisaTo.Tests
             Assert.Equal(Lang.getString("Signer certificate is revoked."), d.gradoRevocacion.textShort);
             Assert.Contains(Lang.getString("Revocation date: "), d.gradoRevocacion.textLong);
             Assert.Equal(Estado.invalido, d.gradoGeneral.estado);
+        }
+
+        [Fact]
+        public void PartlyCoveredPdfSignatureWithUnknownRevocationIsNotReportedValid()
+        {
+            string pdfPath = Path.Combine(dir, "twice.pdf");
+            TestPki.Entity offline = TestPki.Issue("offline-pdf", false, TestPki.DeadUrl, TestPki.DeadUrl + "x.crl");
+            File.WriteAllBytes(pdfPath, pdf(pdf(plainPdf(), "First", offline), "Second", offline));
+            VerificationResult r = new Verification().DoSmartVerification(pdfPath);
+            DatosVerificacion first = r.fileResults[pdfPath].data.Single(p => p.gradoCorrespondencia.estado == Estado.mediovalido);
+            Assert.Equal(Estado.mediovalido, first.gradoGeneral.estado);
+        }
+
+        [Fact]
+        public void SignatureWithoutItsCertificateIsReportedAndTheOthersStillVerified()
+        {
+            string bare = Path.Combine(dir, "bare.p7b"), p7b = doc + ".p7b";
+            File.WriteAllBytes(bare, cms(File.ReadAllBytes(doc), true, null, false));
+            File.WriteAllBytes(p7b, cms(File.ReadAllBytes(doc), false));
+            VerificationResult r = new Verification().DoSmartVerification(doc, bare, p7b);
+            Assert.Equal(Estado.invalido, only(r, bare, typeResult.Sign).gradoIntegridad.estado);
+            Assert.Equal(Estado.correcto, only(r, doc, typeResult.Document).gradoGeneral.estado);
         }
 
         [Fact]
