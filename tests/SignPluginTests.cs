@@ -23,7 +23,7 @@ namespace Org.Melrotor.MisaTo.Tests
     }
 
     /// <summary>
-    /// The sign plugin (008) as the suite uses it: Loader's buttons, Principal's form signing and
+    /// The sign plugin (Firma) as the suite uses it: Loader's buttons, Principal's form signing and
     /// time-stamping through Sign.DoSign, and the options dialog over ConfiguratorPanels. The
     /// settings go to a temp file; signing certificates come from TestPki into Mono's store. Its
     /// dialogs are answered from Application.OpenForms, so it runs alone.

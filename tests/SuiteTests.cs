@@ -35,7 +35,7 @@ namespace Org.Melrotor.MisaTo.Tests
         }
     }
 
-    /// <summary>The suite (007) started through Program.Main on its own UI thread, settings in a temp folder.</summary>
+    /// <summary>The suite (MisaTo) started through Program.Main on its own UI thread, settings in a temp folder.</summary>
     [Collection("Suite")]
     public class SuiteTests : IDisposable
     {

@@ -1,4 +1,4 @@
-// Stand-in for the Net.Sf.Pkcs11 wrapper (module, slots, token, session) that 006's PKCS11Module
+// Stand-in for the Net.Sf.Pkcs11 wrapper (module, slots, token, session) that PKCS11_proxy's PKCS11Module
 // calls; every call is handed on to Pkcs11Interop 5.3.0, which talks to the real PKCS#11 module.
 using System;
 using System.Collections.Generic;

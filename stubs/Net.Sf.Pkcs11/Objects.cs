@@ -1,4 +1,4 @@
-// Stand-in for the Net.Sf.Pkcs11.Objects classes that 006 uses: token objects found by a session and
+// Stand-in for the Net.Sf.Pkcs11.Objects classes that PKCS11_proxy uses: token objects found by a session and
 // the attributes read from them, served by Pkcs11Interop.
 using System.Collections.Generic;
 using Net.Sf.Pkcs11.Wrapper;

@@ -1,4 +1,4 @@
-// Stand-in for the Net.Sf.Pkcs11.Wrapper constants that 006 names; values are the PKCS#11 ones.
+// Stand-in for the Net.Sf.Pkcs11.Wrapper constants that PKCS11_proxy names; values are the PKCS#11 ones.
 namespace Net.Sf.Pkcs11.Wrapper
 {
     public enum CKO : uint { CERTIFICATE = 1, PRIVATE_KEY = 3 }

@@ -1,8 +1,8 @@
 /* Stand-in for the Windows user32.dll and kernel32.dll functions that the updater's Exports class
- * (005/Program.cs) calls, which Mono on Linux does not have. Each does what Windows does when
+ * (Actualizador's Program.cs) calls, which Mono on Linux does not have. Each does what Windows does when
  * there is nothing to do: no system menu (handle 0, no items), menu calls succeed, and a file
  * marked for deletion at reboot is not recorded (Linux has no such list). Built by
- * 005_Actualizador/Actualizador.csproj into bin/libwinnative.so, mapped in Actualizador.exe.config. */
+ * Actualizador/Actualizador.csproj into bin/libwinnative.so, mapped in Actualizador.exe.config. */
 #include <stdint.h>
 
 void *GetSystemMenu(void *hWnd, int bRevert) { return 0; }
