@@ -403,8 +403,8 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
             node.Attributes.Append(attr);
 
 
-            XmlNode certDigest = doc.CreateElement("etsi", "CertDigest", ETSI_URI);
-            certDigest.AppendChild(node);
+            XmlNode element = doc.CreateElement("etsi", "CertDigest", ETSI_URI);
+            element.AppendChild(node);
 
 
             node = doc.CreateElement("ds", "DigestValue", XMLDSIG_URI);
@@ -416,38 +416,38 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
             node.AppendChild(doc.CreateTextNode(Convert.ToBase64String(shaOfTempCert.getHash())));
 
 
-            certDigest.AppendChild(node);
+            element.AppendChild(node);
 
 
-            node = certDigest;
-            certDigest = doc.CreateElement("etsi", "Cert", ETSI_URI);
-            certDigest.AppendChild(node);
+            node = element;
+            element = doc.CreateElement("etsi", "Cert", ETSI_URI);
+            element.AppendChild(node);
 
 
             node = doc.CreateElement("etsi", "IssuerSerial", ETSI_URI);
-            certDigest.AppendChild(node);
+            element.AppendChild(node);
 
 
-            certDigest = node;
+            element = node;
 
             node = doc.CreateElement("ds", "X509IssuerName", XMLDSIG_URI);
             node.AppendChild(doc.CreateTextNode(sign.certConfig.mgr.GetCertificateBC().IssuerDN.ToString(true, X509Name.RFC2253Symbols)));
-            certDigest.AppendChild(node);
+            element.AppendChild(node);
 
 
             node = doc.CreateElement("ds", "X509SerialNumber", XMLDSIG_URI);
             node.AppendChild(doc.CreateTextNode(sign.certConfig.mgr.GetSimpleChain()[0].SerialNumber + ""));
-            certDigest.AppendChild(node);
+            element.AppendChild(node);
 
 
-            node = certDigest.ParentNode;
-            certDigest = doc.CreateElement("etsi", "SigningCertificate", ETSI_URI);
-            certDigest.AppendChild(node);
+            node = element.ParentNode;
+            element = doc.CreateElement("etsi", "SigningCertificate", ETSI_URI);
+            element.AppendChild(node);
 
 
-            node = certDigest;
-            certDigest = doc.CreateElement("etsi", "SignedSignatureProperties", ETSI_URI);
-            certDigest.AppendChild(node);
+            node = element;
+            element = doc.CreateElement("etsi", "SignedSignatureProperties", ETSI_URI);
+            element.AppendChild(node);
 
 
 
@@ -459,37 +459,37 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
 
             node.AppendChild(doc.CreateTextNode(timestamp));
 
-            certDigest.InsertBefore(node, certDigest.ChildNodes[0]);
+            element.InsertBefore(node, element.ChildNodes[0]);
 
 
 
             node = doc.CreateElement("etsi", "SignaturePolicyIdentifier", ETSI_URI);
-            certDigest.AppendChild(node);
+            element.AppendChild(node);
 
-            certDigest = node;
+            element = node;
             node = doc.CreateElement("etsi", "SignaturePolicyId", ETSI_URI);
-            certDigest.AppendChild(node);
+            element.AppendChild(node);
 
-            certDigest = node;
+            element = node;
             node = doc.CreateElement("etsi", "SigPolicyId", ETSI_URI);
-            certDigest.AppendChild(node);
+            element.AppendChild(node);
 
-            certDigest = node;
+            element = node;
             node = doc.CreateElement("etsi", "Identifier", ETSI_URI);
             node.AppendChild(doc.CreateTextNode("http://www.facturae.es/politica_de_firma_formato_facturae/politica_de_firma_formato_facturae_v3_1.pdf"));
-            certDigest.AppendChild(node);
+            element.AppendChild(node);
 
 
             node = doc.CreateElement("etsi", "Description", ETSI_URI);
             node.AppendChild(doc.CreateTextNode("Política de Firma FacturaE v3.1"));
-            certDigest.AppendChild(node);
+            element.AppendChild(node);
 
 
-            certDigest = certDigest.ParentNode;
+            element = element.ParentNode;
             node = doc.CreateElement("etsi", "SigPolicyHash", ETSI_URI);
-            certDigest.AppendChild(node);
+            element.AppendChild(node);
 
-            certDigest = node;
+            element = node;
 
             node = doc.CreateElement("ds", "DigestMethod", XMLDSIG_URI);
             attr = doc.CreateAttribute("Algorithm");
@@ -497,33 +497,33 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
             node.Attributes.Append(attr);
 
 
-            certDigest.AppendChild(node);
+            element.AppendChild(node);
 
             node = doc.CreateElement("ds", "DigestValue", XMLDSIG_URI);
             node.AppendChild(doc.CreateTextNode("Ohixl6upD6av8N7pEvDABhEL6hM="));
 
-            certDigest.AppendChild(node);
+            element.AppendChild(node);
 
 
 
-            certDigest = certDigest.ParentNode.ParentNode.ParentNode;
+            element = element.ParentNode.ParentNode.ParentNode;
 
             node = doc.CreateElement("etsi", "SignerRole", ETSI_URI);
-            certDigest.AppendChild(node);
+            element.AppendChild(node);
 
 
 
-            certDigest = node;
+            element = node;
             node = doc.CreateElement("etsi", "ClaimedRoles", ETSI_URI);
-            certDigest.AppendChild(node);
+            element.AppendChild(node);
 
-            certDigest = node;
+            element = node;
 
             node = doc.CreateElement("etsi", "ClaimedRole", ETSI_URI);
             node.AppendChild(doc.CreateTextNode("emisor"));
-            certDigest.AppendChild(node);
+            element.AppendChild(node);
 
-            certDigest = certDigest.ParentNode.ParentNode;
+            element = element.ParentNode.ParentNode;
 
             node = doc.CreateElement("etsi", "SignedProperties", ETSI_URI);
             XmlNode nodeSignedProperties = node;
@@ -532,38 +532,38 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
             node.Attributes.Append(attr);
 
 
-            node.AppendChild(certDigest);
+            node.AppendChild(element);
 
 
 
-            certDigest = doc.CreateElement("etsi", "SignedDataObjectProperties", ETSI_URI);
-            node.AppendChild(certDigest);
+            element = doc.CreateElement("etsi", "SignedDataObjectProperties", ETSI_URI);
+            node.AppendChild(element);
 
-            node = certDigest;
+            node = element;
 
-            certDigest = doc.CreateElement("etsi", "DataObjectFormat", ETSI_URI);
+            element = doc.CreateElement("etsi", "DataObjectFormat", ETSI_URI);
             attr = doc.CreateAttribute("ObjectReference");
             attr.Value = "#" + idHashContent;
-            certDigest.Attributes.Append(attr);
+            element.Attributes.Append(attr);
 
 
 
-            node.AppendChild(certDigest);
+            node.AppendChild(element);
 
 
-            node = certDigest;
+            node = element;
 
-            certDigest = doc.CreateElement("etsi", "Description", ETSI_URI);
-            certDigest.AppendChild(doc.CreateTextNode("Factura electrónica"));
-            node.AppendChild(certDigest);
-
-
-            certDigest = doc.CreateElement("etsi", "MimeType", ETSI_URI);
-            certDigest.AppendChild(doc.CreateTextNode("text/xml"));
-            node.AppendChild(certDigest);
+            element = doc.CreateElement("etsi", "Description", ETSI_URI);
+            element.AppendChild(doc.CreateTextNode("Factura electrónica"));
+            node.AppendChild(element);
 
 
-            certDigest = node.ParentNode.ParentNode;
+            element = doc.CreateElement("etsi", "MimeType", ETSI_URI);
+            element.AppendChild(doc.CreateTextNode("text/xml"));
+            node.AppendChild(element);
+
+
+            element = node.ParentNode.ParentNode;
 
 
 
@@ -575,9 +575,9 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
             node.Attributes.Append(attr);
 
 
-            node.AppendChild(certDigest);
+            node.AppendChild(element);
 
-            certDigest = node;
+            element = node;
 
 
 
@@ -589,7 +589,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
             node.Attributes.Append(attr);
 
 
-            node.AppendChild(certDigest);
+            node.AppendChild(element);
 
 
             XmlNode objetoRef = node;
@@ -603,13 +603,13 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
 
 
 
-            certDigest = doc.CreateElement("ds", "X509Data", XMLDSIG_URI);
-            node.AppendChild(certDigest);
+            element = doc.CreateElement("ds", "X509Data", XMLDSIG_URI);
+            node.AppendChild(element);
 
 
-            node = certDigest;
+            node = element;
 
-            certDigest = doc.CreateElement("ds", "X509Certificate", XMLDSIG_URI);
+            element = doc.CreateElement("ds", "X509Certificate", XMLDSIG_URI);
 
 
             Org.BouncyCastle.X509.X509Certificate cabecerax509 = sign.certConfig.mgr.GetCertificateBC();
@@ -620,19 +620,19 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
             //http://www.w3.org/TR/REC-xml/#sec-line-ends    (el valor es CR LF \r\n)  
             //http://www.w3.org/TR/2001/REC-xml-c14n-20010315#def-line-end (el valor es LF \n)
             string x509base64 = Convert.ToBase64String(cabecerax509.GetEncoded(),Base64FormattingOptions.InsertLineBreaks).Replace("\r\n", "\n");
-            certDigest.AppendChild(doc.CreateTextNode(x509base64));
+            element.AppendChild(doc.CreateTextNode(x509base64));
 
 
-            node.AppendChild(certDigest);
+            node.AppendChild(element);
 
 
             node = node.ParentNode;
 
-            certDigest = doc.CreateElement("ds", "KeyValue", XMLDSIG_URI);
-            node.AppendChild(certDigest);
+            element = doc.CreateElement("ds", "KeyValue", XMLDSIG_URI);
+            node.AppendChild(element);
 
 
-            node = certDigest;
+            node = element;
 
             Org.BouncyCastle.Crypto.AsymmetricKeyParameter key = cabecerax509.GetPublicKey();
 
@@ -649,20 +649,20 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
 
             RsaKeyParameters acp = (RsaKeyParameters)key;
             
-            certDigest = doc.CreateElement("ds", "RSAKeyValue", XMLDSIG_URI);
-            node.AppendChild(certDigest);
+            element = doc.CreateElement("ds", "RSAKeyValue", XMLDSIG_URI);
+            node.AppendChild(element);
 
-            node = certDigest;
+            node = element;
 
-            certDigest = doc.CreateElement("ds", "Modulus", XMLDSIG_URI);
-            certDigest.AppendChild(doc.CreateTextNode(Convert.ToBase64String(acp.Modulus.ToByteArrayUnsigned(), Base64FormattingOptions.InsertLineBreaks).Replace("\r\n", "\n")));
-            node.AppendChild(certDigest);
+            element = doc.CreateElement("ds", "Modulus", XMLDSIG_URI);
+            element.AppendChild(doc.CreateTextNode(Convert.ToBase64String(acp.Modulus.ToByteArrayUnsigned(), Base64FormattingOptions.InsertLineBreaks).Replace("\r\n", "\n")));
+            node.AppendChild(element);
 
 
-            certDigest = doc.CreateElement("ds", "Exponent", XMLDSIG_URI);
+            element = doc.CreateElement("ds", "Exponent", XMLDSIG_URI);
 
-            certDigest.AppendChild(doc.CreateTextNode(Convert.ToBase64String(acp.Exponent.ToByteArrayUnsigned(), Base64FormattingOptions.InsertLineBreaks).Replace("\r\n", "\n")));
-            node.AppendChild(certDigest);
+            element.AppendChild(doc.CreateTextNode(Convert.ToBase64String(acp.Exponent.ToByteArrayUnsigned(), Base64FormattingOptions.InsertLineBreaks).Replace("\r\n", "\n")));
+            node.AppendChild(element);
 
 
             node = doc.CreateElement("ds", "SignedInfo", XMLDSIG_URI);
@@ -673,24 +673,24 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
 
 
 
-            certDigest = doc.CreateElement("ds", "CanonicalizationMethod", XMLDSIG_URI);
+            element = doc.CreateElement("ds", "CanonicalizationMethod", XMLDSIG_URI);
             attr = doc.CreateAttribute("Algorithm");
             attr.Value = "http://www.w3.org/TR/2001/REC-xml-c14n-20010315";
-            certDigest.Attributes.Append(attr);
+            element.Attributes.Append(attr);
 
 
 
-            node.AppendChild(certDigest);
+            node.AppendChild(element);
 
 
-            certDigest = doc.CreateElement("ds", "SignatureMethod", XMLDSIG_URI);
+            element = doc.CreateElement("ds", "SignatureMethod", XMLDSIG_URI);
             attr = doc.CreateAttribute("Algorithm");
             attr.Value = "http://www.w3.org/2000/09/xmldsig#rsa-sha1";
-            certDigest.Attributes.Append(attr);
+            element.Attributes.Append(attr);
 
 
 
-            node.AppendChild(certDigest);
+            node.AppendChild(element);
 
 
 
@@ -716,23 +716,23 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
 
 
 
-            certDigest = doc.CreateElement("ds", "DigestMethod", XMLDSIG_URI);
+            element = doc.CreateElement("ds", "DigestMethod", XMLDSIG_URI);
             attr = doc.CreateAttribute("Algorithm");
             attr.Value = "http://www.w3.org/2000/09/xmldsig#sha1";
-            certDigest.Attributes.Append(attr);
+            element.Attributes.Append(attr);
 
 
-            node.AppendChild(certDigest);
+            node.AppendChild(element);
 
 
-            certDigest = doc.CreateElement("ds", "DigestValue", XMLDSIG_URI);
+            element = doc.CreateElement("ds", "DigestValue", XMLDSIG_URI);
 
             XmlNode valorHashQualifyingx = doc.CreateTextNode("Pending");
 
-            certDigest.AppendChild(valorHashQualifyingx);
+            element.AppendChild(valorHashQualifyingx);
 
 
-            node.AppendChild(certDigest);
+            node.AppendChild(element);
 
 
             signedInfo.AppendChild(node);
@@ -754,21 +754,21 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
 
 
 
-            certDigest = doc.CreateElement("ds", "DigestMethod", XMLDSIG_URI);
+            element = doc.CreateElement("ds", "DigestMethod", XMLDSIG_URI);
             attr = doc.CreateAttribute("Algorithm");
             attr.Value = "http://www.w3.org/2000/09/xmldsig#sha1";
-            certDigest.Attributes.Append(attr);
+            element.Attributes.Append(attr);
 
 
-            node.AppendChild(certDigest);
+            node.AppendChild(element);
 
 
-            certDigest = doc.CreateElement("ds", "DigestValue", XMLDSIG_URI);
+            element = doc.CreateElement("ds", "DigestValue", XMLDSIG_URI);
             XmlNode hashingCertificadox = doc.CreateTextNode("Pending");
-            certDigest.AppendChild(hashingCertificadox);
+            element.AppendChild(hashingCertificadox);
 
 
-            node.AppendChild(certDigest);
+            node.AppendChild(element);
 
 
             signedInfo.AppendChild(node);
@@ -783,43 +783,43 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
             attr.Value = format.XPathSignatureData;
             node.Attributes.Append(attr);
 
-            certDigest = doc.CreateElement("ds", "Transforms", XMLDSIG_URI);
-            node.AppendChild(certDigest);
+            element = doc.CreateElement("ds", "Transforms", XMLDSIG_URI);
+            node.AppendChild(element);
 
-            node = certDigest;
+            node = element;
 
 
 
-            certDigest = doc.CreateElement("ds", "Transform", XMLDSIG_URI);
+            element = doc.CreateElement("ds", "Transform", XMLDSIG_URI);
 
-            XmlNode nodeRef = certDigest;
+            XmlNode nodeRef = element;
 
             attr = doc.CreateAttribute("Algorithm");
             attr.Value = "http://www.w3.org/2000/09/xmldsig#enveloped-signature";
-            certDigest.Attributes.Append(attr);
+            element.Attributes.Append(attr);
 
-            node.AppendChild(certDigest);
+            node.AppendChild(element);
 
             node = node.ParentNode;
 
 
-            certDigest = doc.CreateElement("ds", "DigestMethod", XMLDSIG_URI);
+            element = doc.CreateElement("ds", "DigestMethod", XMLDSIG_URI);
             attr = doc.CreateAttribute("Algorithm");
             attr.Value = "http://www.w3.org/2000/09/xmldsig#sha1";
-            certDigest.Attributes.Append(attr);
+            element.Attributes.Append(attr);
 
 
-            node.AppendChild(certDigest);
+            node.AppendChild(element);
 
-            certDigest = doc.CreateElement("ds", "DigestValue", XMLDSIG_URI);
+            element = doc.CreateElement("ds", "DigestValue", XMLDSIG_URI);
 
 
 
             XmlNode valorHashReferenciax = doc.CreateTextNode("Pending");
-            certDigest.AppendChild(valorHashReferenciax);
+            element.AppendChild(valorHashReferenciax);
 
 
-            node.AppendChild(certDigest);
+            node.AppendChild(element);
 
 
             signedInfo.AppendChild(node);
@@ -898,11 +898,11 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
                 node = doc.CreateElement("etsi", "UnsignedProperties", ETSI_URI);
                 XmlNode nodeUnsigned = node;
 
-                certDigest = doc.CreateElement("etsi", "UnsignedSignatureProperties", ETSI_URI);
+                element = doc.CreateElement("etsi", "UnsignedSignatureProperties", ETSI_URI);
 
-                node.AppendChild(certDigest);
+                node.AppendChild(element);
 
-                node = certDigest;
+                node = element;
 
                 
 
@@ -912,22 +912,22 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
 
 
 
-                    certDigest = doc.CreateElement("etsi", "SignatureTimeStamp", ETSI_URI);
-                    node.AppendChild(certDigest);
-                    node = certDigest;
+                    element = doc.CreateElement("etsi", "SignatureTimeStamp", ETSI_URI);
+                    node.AppendChild(element);
+                    node = element;
 
 
 
-                    certDigest = doc.CreateElement("ds", "CanonicalizationMethod", XMLDSIG_URI);
+                    element = doc.CreateElement("ds", "CanonicalizationMethod", XMLDSIG_URI);
                     attr = doc.CreateAttribute("Algorithm");
                     attr.Value = "http://www.w3.org/TR/2001/REC-xml-c14n-20010315";
-                    certDigest.Attributes.Append(attr);
+                    element.Attributes.Append(attr);
 
 
-                    node.AppendChild(certDigest);
+                    node.AppendChild(element);
 
 
-                    certDigest = doc.CreateElement("etsi", "EncapsulatedTimeStamp", ETSI_URI);
+                    element = doc.CreateElement("etsi", "EncapsulatedTimeStamp", ETSI_URI);
 
 
                     Canonicalization can3 = new Canonicalization(Canonicalization.canonType.XML_C14N_20010315);
@@ -945,7 +945,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
 
                     if (resultTST == ResultDetailed.Result.OK)
                     {
-                        certDigest.AppendChild(doc.CreateTextNode(Convert.ToBase64String(tsr.TimeStampToken.GetEncoded())));
+                        element.AppendChild(doc.CreateTextNode(Convert.ToBase64String(tsr.TimeStampToken.GetEncoded())));
                     }
                     else
                     {
@@ -957,7 +957,7 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
                     }
 
 
-                    node.AppendChild(certDigest);
+                    node.AppendChild(element);
 
 
                 }
