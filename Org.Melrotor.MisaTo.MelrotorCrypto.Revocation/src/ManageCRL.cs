@@ -119,8 +119,8 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto.Revocation
 
             try
             {
-                X509CrlParser ocspr = new Org.BouncyCastle.X509.X509CrlParser();                
-                crl = ocspr.ReadCrl(binaryResp);
+                X509CrlParser crlParser = new Org.BouncyCastle.X509.X509CrlParser();                
+                crl = crlParser.ReadCrl(binaryResp);
                 ri.responseIsDownloaded = true;
                 ri.serverInfo = ServerRevocationInformation.ok;
                 ri.data = crl;
@@ -241,17 +241,17 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto.Revocation
                 {
                     SearchResultEntry sre = res.Entries[i];
 
-                    foreach (DictionaryEntry hsah in sre.Attributes)
+                    foreach (DictionaryEntry entry in sre.Attributes)
                     {
-                        DirectoryAttribute dirattr = (DirectoryAttribute)hsah.Value;
+                        DirectoryAttribute dirattr = (DirectoryAttribute)entry.Value;
 
                         try
                         {                           
                             binaryResp = (byte[])dirattr[0];
 
-                            X509CrlParser ocspr = new Org.BouncyCastle.X509.X509CrlParser();
+                            X509CrlParser crlParser = new Org.BouncyCastle.X509.X509CrlParser();
 
-                            crl = ocspr.ReadCrl(binaryResp);
+                            crl = crlParser.ReadCrl(binaryResp);
 
                             ri.responseIsDownloaded = true;
                             ri.serverInfo = ServerRevocationInformation.ok;

@@ -245,7 +245,6 @@ namespace Org.Melrotor.MisaTo.API_Firma.Crypto
                     0,
                     IntPtr.Zero,
                     out pdwSigLen);
-                int lastErroooor = Marshal.GetLastWin32Error();
 
                 IntPtr hsSignature = parent.Alloc((int)pdwSigLen);
                 bSuccess = false;

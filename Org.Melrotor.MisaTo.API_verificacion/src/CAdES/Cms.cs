@@ -618,8 +618,8 @@ namespace Org.Melrotor.MisaTo.API_verificacion.CAdES
                 }
                 else if (originalCMS.SignedContent != null && pdfData.isSHA1)
                 {
-                    byte[] tata = ((CmsProcessableByteArray)originalCMS.SignedContent).GetByteArray();
-                    Digest newDigest = Digest.FromPrecalculatedData(OiwObjectIdentifiers.IdSha1, tata);
+                    byte[] signedHash = ((CmsProcessableByteArray)originalCMS.SignedContent).GetByteArray();
+                    Digest newDigest = Digest.FromPrecalculatedData(OiwObjectIdentifiers.IdSha1, signedHash);
 
                     DigestsGroup<int> dg = new DigestsGroup<int>();
 
@@ -678,17 +678,17 @@ namespace Org.Melrotor.MisaTo.API_verificacion.CAdES
                 if (isTs)
                 {
                     MessageImprint mi = tinfo.MessageImprint;
-                    IDigest jj = DigestUtilities.GetDigest(mi.HashAlgorithm.Algorithm);
-                    if (mi.GetHashedMessage().Length != jj.GetDigestSize())
+                    IDigest imprintAlgorithm = DigestUtilities.GetDigest(mi.HashAlgorithm.Algorithm);
+                    if (mi.GetHashedMessage().Length != imprintAlgorithm.GetDigestSize())
                     {
                         return;
                     }
 
-                    Digest cosa = new Digest(mi.HashAlgorithm.Algorithm);
-                    cosa.updateBlock(signerReference.getData());
+                    Digest signerDigest = new Digest(mi.HashAlgorithm.Algorithm);
+                    signerDigest.updateBlock(signerReference.getData());
 
-                    Digest test2 = Digest.FromPrecalculatedData(mi.HashAlgorithm.Algorithm, mi.GetHashedMessage());
-                    globalMatch = test2.compare(cosa);
+                    Digest imprintDigest = Digest.FromPrecalculatedData(mi.HashAlgorithm.Algorithm, mi.GetHashedMessage());
+                    globalMatch = imprintDigest.compare(signerDigest);
 
                     return;
                 }
@@ -1091,12 +1091,12 @@ namespace Org.Melrotor.MisaTo.API_verificacion.CAdES
                 //Buscamos timeStampToken
                 List<CmsSignedData> tsData = CryptoUtils.getSignedData(si.UnsignedAttributes, "timeStampToken");
 
-                List<CmsSignedData> cosas = new List<CmsSignedData>();
+                List<CmsSignedData> timeStampTokens = new List<CmsSignedData>();
 
                 if (tsData != null)
-                    cosas.AddRange(tsData);
+                    timeStampTokens.AddRange(tsData);
 
-                foreach (CmsSignedData ss in cosas)
+                foreach (CmsSignedData ss in timeStampTokens)
                 {
                     Cms anidado = new Cms(ss, reference, this, new TimeStampedDataReference(signer.sig));
                     signer.cmsChilds.Add(anidado);

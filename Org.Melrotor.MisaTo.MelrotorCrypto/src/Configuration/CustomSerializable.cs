@@ -611,10 +611,10 @@ namespace Org.Melrotor.MisaTo.MelrotorCrypto.Configuration
                 {
                     return temp[0];
                 }
-                string temp2 = temp.Trim();
-                if (temp2.Length == 1)
+                string trimmed = temp.Trim();
+                if (trimmed.Length == 1)
                 {
-                    return temp2[0];
+                    return trimmed[0];
                 }
                 else if (temp.Length > 1)
                 {
