@@ -40,8 +40,7 @@ namespace Org.Melrotor.MisaTo.API_verificacion.Common
         /// </summary>
         public void addDigest(DigestLinkType reference, BaseDigest digest)
         {
-            BaseDigest d = getDigest(digest.digestAlg);
-            if (d == null || !listDigests.Contains(digest))
+            if (!listDigests.Contains(digest))
             {
                 listDigests.Add(digest);
             }
