@@ -130,7 +130,7 @@ namespace Org.Melrotor.MisaTo.Tests
             return new CspParameters { KeyContainerName = BitConverter.ToString(SHA256.Create().ComputeHash(e.Cert.GetTbsCertificate())).Replace("-", "") };
         }
 
-        private static Entity Make(string name, string dn, Entity issuer, bool ca, string ocspUrl, string crlUrl)
+        internal static Entity Make(string name, string dn, Entity issuer, bool ca, string ocspUrl, string crlUrl)
         {
             RsaKeyPairGenerator kpg = new RsaKeyPairGenerator();
             kpg.Init(new KeyGenerationParameters(random, 2048));

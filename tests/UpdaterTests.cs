@@ -5,7 +5,10 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Reflection;
 using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
 using System.Threading;
+using Org.BouncyCastle.Pkcs;
+using Org.BouncyCastle.Security;
 using Org.Melrotor.MisaTo.MelrotorCrypto;
 using Xunit;
 
@@ -13,14 +16,17 @@ namespace Org.Melrotor.MisaTo.Tests
 {
     /// <summary>
     /// The updater run as a program: bin/Actualizador.exe under mono clones itself to TMPDIR and the
-    /// clone updates from the UpdateServer stand-in, reached through -proxy.
+    /// clone updates from the UpdateServer stand-in, reached through -proxy; the update information
+    /// comes over TLS with a certificate of the test PKI, whose root only the updater's own
+    /// configuration folder (XDG_CONFIG_HOME) trusts.
     /// </summary>
     public class UpdaterTests : IDisposable
     {
         private static readonly string bin = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "bin"));
         private readonly string dir = Path.Combine(Path.GetTempPath(), "upd-" + Guid.NewGuid().ToString("N"));
-        private readonly string tmp, files;
+        private readonly string tmp, files, config;
         private readonly UpdateServer.Server server;
+        private static readonly TestPki.Entity host = TestPki.Make("updates", "CN=www.updates.example", TestPki.Root, false, null, null);
 
         static UpdaterTests()
         {
@@ -31,7 +37,21 @@ namespace Org.Melrotor.MisaTo.Tests
         {
             tmp = Directory.CreateDirectory(Path.Combine(dir, "tmp")).FullName + "/";
             files = Directory.CreateDirectory(Path.Combine(dir, "srv", "files")).FullName;
-            server = new UpdateServer.Server(Path.Combine(dir, "srv"), 0);
+            config = Directory.CreateDirectory(Path.Combine(dir, "config")).FullName;
+            Pkcs12Store pfx = new Pkcs12StoreBuilder().Build();
+            pfx.SetKeyEntry("updates", new AsymmetricKeyEntry(host.Key), new[] { new X509CertificateEntry(host.Cert) });
+            using (MemoryStream m = new MemoryStream())
+            {
+                pfx.Save(m, "updates".ToCharArray(), new SecureRandom());
+                server = new UpdateServer.Server(Path.Combine(dir, "srv"), 0, new X509Certificate2(m.ToArray(), "updates"));
+            }
+            ProcessStartInfo trust = new ProcessStartInfo("cert-sync", "--user \"" + Path.Combine(TestPki.Dir, "root.pem") + "\"") { UseShellExecute = false, RedirectStandardOutput = true };
+            trust.EnvironmentVariables["XDG_CONFIG_HOME"] = config;
+            using (Process p = Process.Start(trust))
+            {
+                p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+            }
         }
 
         public void Dispose()
@@ -69,6 +89,7 @@ namespace Org.Melrotor.MisaTo.Tests
             psi.UseShellExecute = false;
             psi.EnvironmentVariables["TMPDIR"] = tmp;
             psi.EnvironmentVariables["LD_LIBRARY_PATH"] = bin;
+            psi.EnvironmentVariables["XDG_CONFIG_HOME"] = config;
             using (Process p = Process.Start(psi))
             {
                 Assert.True(p.WaitForExit(30000));
@@ -116,6 +137,16 @@ namespace Org.Melrotor.MisaTo.Tests
             Assert.Contains(Es("Operation failed"), Windows());
             Assert.True(File.Exists(tmp + "setup.exe"));
             Assert.False(File.Exists(tmp + "setup.exe.args"));
+        }
+
+        [Fact]
+        public void UpdaterTakesNoUpdateFromAServerItCannotAuthenticate()
+        {
+            Publish(null);
+            Directory.Delete(config, true);
+            Run("-lang=es", "-code=ID");
+            Assert.True(Until(() => Windows().Contains(Es("Operation failed"))));
+            Assert.False(File.Exists(tmp + "setup.exe"));
         }
 
         [Fact]

@@ -124,7 +124,7 @@ namespace Actualizador
             {                
                 Connection connection = new Connection();                
                                          
-                byte[] response = connection.DoGet("http://www.updates.example/cgi-bin/products/downloads.php?id=" + Program.code);
+                byte[] response = connection.DoGet("https://www.updates.example/cgi-bin/products/downloads.php?id=" + Program.code);
 
                 string s = System.Text.Encoding.ASCII.GetString(response);
                 JsonReader reader = new JsonTextReader(new StringReader(s));

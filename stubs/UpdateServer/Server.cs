@@ -2,12 +2,16 @@
 // cannot be had. On 127.0.0.1 it answers "GET ...?id=CODE" with the file CODE.json of its folder and
 // any other path with that file of its folder (Range requests too). A request in proxy form (absolute
 // URL) is answered the same way, whatever its host: so the updater, whose update URL is fixed, reaches
-// it through its -proxy setting. Started under another file name (as the updater starts a downloaded
-// copy of it) it is the stand-in installer: it writes the arguments it was given to <its path>.args.
+// it through its -proxy setting. Given a certificate, it answers a proxy CONNECT too (the updater's
+// https update URL) and speaks TLS with that certificate inside the tunnel. Started under another
+// file name (as the updater starts a downloaded copy of it) it is the stand-in installer: it writes
+// the arguments it was given to <its path>.args.
 using System;
 using System.IO;
 using System.Net;
+using System.Net.Security;
 using System.Net.Sockets;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading;
 
@@ -17,11 +21,13 @@ namespace UpdateServer
     {
         private readonly TcpListener listener;
         private readonly string root;
+        private readonly X509Certificate2 certificate;
 
-        /// <summary>Serves folder on 127.0.0.1:port (0 = a free port).</summary>
-        public Server(string folder, int port)
+        /// <summary>Serves folder on 127.0.0.1:port (0 = a free port); TLS in a CONNECT tunnel with certificate.</summary>
+        public Server(string folder, int port, X509Certificate2 certificate = null)
         {
             root = Path.GetFullPath(folder) + Path.DirectorySeparatorChar;
+            this.certificate = certificate;
             listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
             Thread t = new Thread(Accept);
@@ -60,14 +66,27 @@ namespace UpdateServer
             try
             {
                 using (client)
-                using (NetworkStream net = client.GetStream())
                 {
-                    string[] request = ReadLine(net).Split(' ');
-                    string range = null, header;
-                    while ((header = ReadLine(net)) != "")
+                    Stream net = client.GetStream();
+                    string[] request;
+                    string range, header;
+                    while (true)
                     {
-                        if (header.StartsWith("Range:", StringComparison.OrdinalIgnoreCase))
-                            range = header.Substring(6).Trim();
+                        request = ReadLine(net).Split(' ');
+                        range = null;
+                        while ((header = ReadLine(net)) != "")
+                        {
+                            if (header.StartsWith("Range:", StringComparison.OrdinalIgnoreCase))
+                                range = header.Substring(6).Trim();
+                        }
+                        if (request[0] != "CONNECT" || certificate == null || net is SslStream)
+                            break;
+                        // the tunnel: the request that follows comes inside TLS
+                        byte[] established = Encoding.ASCII.GetBytes("HTTP/1.1 200 Connection established\r\n\r\n");
+                        net.Write(established, 0, established.Length);
+                        SslStream tls = new SslStream(net);
+                        tls.AuthenticateAsServer(certificate);
+                        net = tls;
                     }
                     Uri uri = new Uri(new Uri("http://localhost/"), request[1]);
                     string id = null;
@@ -125,7 +144,7 @@ namespace UpdateServer
             return sb.ToString();
         }
 
-        /// <summary>UpdateServer.exe FOLDER [PORT]: serves FOLDER until killed.</summary>
+        /// <summary>UpdateServer.exe FOLDER [PORT [CERT.pfx PASSWORD]]: serves FOLDER until killed.</summary>
         public static void Main(string[] args)
         {
             string self = typeof(Server).Assembly.Location;
@@ -134,7 +153,7 @@ namespace UpdateServer
                 File.WriteAllText(self + ".args", string.Join(" ", args));
                 return;
             }
-            Server server = new Server(args[0], args.Length > 1 ? int.Parse(args[1]) : 0);
+            Server server = new Server(args[0], args.Length > 1 ? int.Parse(args[1]) : 0, args.Length > 3 ? new X509Certificate2(args[2], args[3]) : null);
             Console.WriteLine("http://127.0.0.1:" + server.Port + "/");
             Thread.Sleep(Timeout.Infinite);
         }
