@@ -118,6 +118,7 @@ namespace Org.Melrotor.MisaTo.Tests
             Assert.Equal(Estado.correcto, d.gradoIntegridad.estado);
             Assert.Equal(Estado.correcto, d.gradoCorrespondencia.estado);
             Assert.Equal(doc, d.nameOfFile);
+            Assert.False(d.firma.shouldBeTimestamp);
             Assert.Equal(Estado.correcto, d.gradoConfianza.estado);
             Assert.Equal(Estado.correcto, d.gradoRevocacion.estado);
             Assert.Equal(Estado.correcto, d.gradoGeneral.estado);
@@ -236,6 +237,7 @@ namespace Org.Melrotor.MisaTo.Tests
             DatosVerificacion t = only(r, ts, typeResult.Sign);
             Assert.Equal(Lang.getString("TimeStamp"), t.textFormat);
             Assert.NotNull(t.sello);
+            Assert.True(t.firma.shouldBeTimestamp);
             Assert.Equal(Estado.correcto, t.gradoCorrespondencia.estado);
             Assert.Equal(doc, t.nameOfFile);
 

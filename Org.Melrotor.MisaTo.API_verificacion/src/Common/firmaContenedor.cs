@@ -404,9 +404,9 @@ namespace Org.Melrotor.MisaTo.API_verificacion.Common
                             // the work done.
                             if (f.Length <= MAX_TSR_SIZE)
                             {
-                                shouldBeTimestamp = true;
                                 hasAttach = true;
                                 tsr = new TimeStampResponse(f);
+                                shouldBeTimestamp = true;
                                 Utilities.tryClose(f);
                                 tsrToCms(tsr);
                                 hecho = true;
@@ -432,9 +432,9 @@ namespace Org.Melrotor.MisaTo.API_verificacion.Common
                             if (f.Length <= MAX_TSR_SIZE)
                             {
                                 stream4Read = f;
-                                shouldBeTimestamp = true;
                                 hasAttach = true;
                                 tsr = new TimeStampResponse(new Base64StreamReader(f));
+                                shouldBeTimestamp = true;
                                 Utilities.tryClose(f);
                                 tsrToCms(tsr);
                                 hecho = true;
