@@ -246,6 +246,26 @@ namespace Org.Melrotor.MisaTo.Tests
         }
 
         [Fact]
+        public void XmlSignatureWithOnlyAKeyValueIsChecked()
+        {
+            string path = Path.Combine(dir, "keyvalue.xml");
+            XmlDocument x = new XmlDocument();
+            x.PreserveWhitespace = true;
+            x.LoadXml("<Invoice><Total>10</Total></Invoice>");
+            System.Security.Cryptography.RSA key = DotNetUtilities.ToRSA((Org.BouncyCastle.Crypto.Parameters.RsaPrivateCrtKeyParameters)good.Key);
+            SignedXml s = new SignedXml(x) { SigningKey = key };
+            Reference r = new Reference("");
+            r.AddTransform(new XmlDsigEnvelopedSignatureTransform());
+            s.AddReference(r);
+            s.KeyInfo.AddClause(new RSAKeyValue(key));
+            s.ComputeSignature();
+            x.DocumentElement.AppendChild(x.ImportNode(s.GetXml(), true));
+            x.Save(path);
+            DatosVerificacion d = only(new Verification().DoSmartVerification(path), path, typeResult.Sign);
+            Assert.Equal(Estado.correcto, d.gradoIntegridad.estado);
+        }
+
+        [Fact]
         public void SignatureOfARevokedCertificateIsReportedRevoked()
         {
             string p7b = doc + ".p7b";

@@ -789,11 +789,11 @@ namespace Org.Melrotor.MisaTo.API_verificacion.XAdES {
 						} catch {}
 					}
 				} else {
-					// Only when KeyInfo has no X509Certificate is a WS-Security
-					// SecurityTokenReference followed to a base64 binary token in the same
-					// document.
+					// Only when KeyInfo has no X509Certificate, and the document gives the WS-Security
+					// namespace a prefix, is a SecurityTokenReference followed to a base64 binary
+					// token in the same document.
 					string tokenRefPrefix = XMLUtilities.GetPrefix(this.origNsList, "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-secext-1.0.xsd");
-					nodeList = node.SelectNodes("./" + myPrefix + "KeyInfo/" + tokenRefPrefix + ":SecurityTokenReference/" + tokenRefPrefix + ":Reference", this.nsMgr);
+					nodeList = string.IsNullOrEmpty(tokenRefPrefix) ? null : node.SelectNodes("./" + myPrefix + "KeyInfo/" + tokenRefPrefix + ":SecurityTokenReference/" + tokenRefPrefix + ":Reference", this.nsMgr);
 					if (nodeList != null && nodeList.Count > 0) {
 						// obtengo el valor de la referencia
 						XmlNode refNode = nodeList[0];
