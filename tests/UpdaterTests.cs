@@ -26,7 +26,7 @@ namespace Org.Melrotor.MisaTo.Tests
         private readonly string dir = Path.Combine(Path.GetTempPath(), "upd-" + Guid.NewGuid().ToString("N"));
         private readonly string tmp, files, config;
         private readonly UpdateServer.Server server;
-        private static readonly TestPki.Entity host = TestPki.Make("updates", "CN=www.updates.example", TestPki.Root, false, null, null);
+        private static readonly X509Certificate2 certificate = Pfx(TestPki.Make("updates", "CN=www.updates.example", TestPki.Root, false, null, null));
 
         static UpdaterTests()
         {
@@ -38,19 +38,25 @@ namespace Org.Melrotor.MisaTo.Tests
             tmp = Directory.CreateDirectory(Path.Combine(dir, "tmp")).FullName + "/";
             files = Directory.CreateDirectory(Path.Combine(dir, "srv", "files")).FullName;
             config = Directory.CreateDirectory(Path.Combine(dir, "config")).FullName;
-            Pkcs12Store pfx = new Pkcs12StoreBuilder().Build();
-            pfx.SetKeyEntry("updates", new AsymmetricKeyEntry(host.Key), new[] { new X509CertificateEntry(host.Cert) });
-            using (MemoryStream m = new MemoryStream())
-            {
-                pfx.Save(m, "updates".ToCharArray(), new SecureRandom());
-                server = new UpdateServer.Server(Path.Combine(dir, "srv"), 0, new X509Certificate2(m.ToArray(), "updates"));
-            }
+            server = new UpdateServer.Server(Path.Combine(dir, "srv"), 0, certificate);
             ProcessStartInfo trust = new ProcessStartInfo("cert-sync", "--user \"" + Path.Combine(TestPki.Dir, "root.pem") + "\"") { UseShellExecute = false, RedirectStandardOutput = true };
             trust.EnvironmentVariables["XDG_CONFIG_HOME"] = config;
             using (Process p = Process.Start(trust))
             {
                 p.StandardOutput.ReadToEnd();
                 p.WaitForExit();
+            }
+        }
+
+        /// <summary>The entity's certificate with its key, as the stand-in server's TLS needs it.</summary>
+        private static X509Certificate2 Pfx(TestPki.Entity e)
+        {
+            Pkcs12Store pfx = new Pkcs12StoreBuilder().Build();
+            pfx.SetKeyEntry("updates", new AsymmetricKeyEntry(e.Key), new[] { new X509CertificateEntry(e.Cert) });
+            using (MemoryStream m = new MemoryStream())
+            {
+                pfx.Save(m, "updates".ToCharArray(), new SecureRandom());
+                return new X509Certificate2(m.ToArray(), "updates");
             }
         }
 
